@@ -1,0 +1,43 @@
+using System;
+using System.Text;
+
+namespace Migrant.BitsConverter.Converters
+{
+    public class ReturnStringConverter : IObject2BitsConvert
+    {
+        private static readonly Type _Type = typeof(string);
+
+        public Type Type
+        {
+            get { return _Type; }
+        }
+
+        public int GetLength(object value)
+        {
+            return GetLengthOfText((string)value);
+        }
+
+        public int ConvertObject2Bits(object value, int startIndex, byte[] request)
+        {
+            return ConvertObject2BitsOfText((string)value, startIndex, request);
+        }
+
+        public static int GetLengthOfText(string value)
+        {
+            if (value == null)
+                return 0;
+
+            string original = value;
+            return Constants.DefaultEncoding.GetByteCount(original);
+        }
+
+        public static int ConvertObject2BitsOfText(string value, int startIndex, byte[] request)
+        {
+            if (value == null)
+                return 0;
+
+            string original = value;
+            return Constants.DefaultEncoding.GetBytes(original, 0, original.Length, request, startIndex);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Migrant.Blocks.Base {
+    public class BitsTable {
+        [BCDCode(4)]
+        public Code 台号 {
+            get;
+            set;
+        }
+    }
+}

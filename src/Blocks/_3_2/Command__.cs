@@ -1,0 +1,19 @@
+using Migrant.Blocks.Base;
+
+namespace Migrant.Blocks._3_2
+{
+    public class Command催菜 : CommandReHint<Bits催菜, Text催菜>
+    {
+
+        protected override Text催菜 Convert(Bits催菜 parameters)
+        {
+            return new Text催菜
+                       {
+                           流水号 = parameters.流水号,
+                           台号 = parameters.台号,
+                           菜品号 = parameters.菜品号,
+                           数量 = parameters.数量,
+                       };
+        }
+    }
+}

@@ -1,0 +1,78 @@
+namespace Migrant.Blocks._7_1_0_1
+{
+    public class Text入单Item
+    {
+        [Length(10)]
+        public Code 流水号
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public Code 项目编号
+        {
+            get;
+            set;
+        }
+        [Length(6)]
+        public decimal 数量
+        {
+            get;
+            set;
+        }
+        [Length(12)]
+        public string 手单号
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public string 服务员编号1
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public string 服务员编号2
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public string 技师编号1
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public string 技师编号2
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public string 技师编号3
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public string 技师编号4
+        {
+            get;
+            set;
+        }
+        [Length(8)]
+        public string 技师编号5
+        {
+            get;
+            set;
+        }
+        [Length(1)]
+        public bool 赠送
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Migrant
+{
+    /// <summary>
+    /// 命令代码。
+    /// </summary>
+    public static class CommandCodes
+    {
+        public const byte Erasure = 144;
+        public const byte Write = 145;
+        public const byte Read = 146;
+        public const byte Update = 147;
+    }
+}

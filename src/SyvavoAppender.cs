@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
+using log4net.Appender;
+
+namespace Migrant
+{
+    public sealed class SyvavoAppender : RollingFileAppender
+    {
+        public SyvavoAppender() { KeepSpan = new TimeSpan(7, 0, 0, 0); }
+
+        public TimeSpan KeepSpan { get; set; }
+
+        public override void ActivateOptions()
+        {
+            base.ActivateOptions();
+            if (RollingStyle != RollingMode.Date)
+            {
+                return;
+            }
+            var directory = new DirectoryInfo(Path.GetDirectoryName(File));
+            if (!directory.Exists)
+            {
+                return;
+            }
+            foreach (string fullName in GetList(directory))
+            {
+                System.IO.File.Delete(fullName);
+            }
+        }
+
+        private IEnumerable<string> GetList(DirectoryInfo directory)
+        {
+            string fileName = Path.GetFileName(File);
+            string format = DatePattern;
+            int length = fileName.Length;
+            DateTime dateTime = DateTime.Now - KeepSpan;
+            foreach (var file in directory.GetFiles())
+            {
+                string name = file.Name;
+                if (!name.StartsWith(fileName))
+                {
+                    continue;
+                }
+                if (!IsOld(length, name, format, dateTime))
+                {
+                    continue;
+                }
+                yield return file.FullName;
+            }
+        }
+
+        private static bool IsOld(int startIndex, string fileName, string format, DateTime dateTime)
+        {
+            DateTime time;
+            return TryParse(fileName.Substring(startIndex), format, out time) && dateTime > time;
+        }
+
+        private static bool TryParse(string fileName, string format, out DateTime dateTime)
+        {
+            return DateTime.TryParseExact(fileName, format, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out dateTime);
+        }
+    }
+}
