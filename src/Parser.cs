@@ -273,26 +273,6 @@ namespace Migrant
     }
 
     /// <summary>
-    /// 将对象解析失败的异常。
-    /// </summary>
-    public class ParseObjece2TextException : ParseObjectException
-    {
-        /// <summary>
-        /// 直接调用base。
-        /// </summary>
-        internal ParseObjece2TextException(object source, PropertyInfo property, string message, Exception e)
-            : base(string.Format("将对象{0}的属性{1}.{2}解析成文本时发生错误:{3}", source, property.DeclaringType.Name, property.Name, message), e)
-        { }
-
-        /// <summary>
-        /// 直接调用base。
-        /// </summary>
-        internal ParseObjece2TextException(object source, PropertyInfo property, string message)
-            : base(string.Format("将对象{0}的属性{1}.{2}解析成文本时发生错误:{3}", source, property.DeclaringType.Name, property.Name, message))
-        { }
-    }
-
-    /// <summary>
     /// 解析文本错误。
     /// </summary>
     public class ParseText2ObjeceException : ParseTextException

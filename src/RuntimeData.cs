@@ -1,5 +1,4 @@
 using JetBrains.Annotations;
-using NetCore.NetServices;
 
 namespace Migrant
 {

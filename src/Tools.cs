@@ -167,7 +167,7 @@ namespace Migrant
                 data[i] = value;
         }
 
-        public static ValueT GetOrCreateValue<KeyT, ValueT>(IDictionary<KeyT, ValueT> mapping, KeyT key) where ValueT : new()
+        public static ValueT GetOrCreateValue<KeyT, ValueT>(this IDictionary<KeyT, ValueT> mapping, KeyT key) where ValueT : new()
         {
             if (!mapping.ContainsKey(key))
                 mapping.Add(key, default(ValueT) == null ? new ValueT() : default(ValueT));

@@ -1,7 +1,5 @@
 using System;
-using Migrant.Utility;
 using Migrant.Blocks;
-using Migrant.DataSets;
 
 namespace Migrant.Blocks._3_0
 {

@@ -1,7 +1,6 @@
 using System;
 using Migrant.Blocks;
 using Migrant.Blocks.Base;
-using Migrant.DataSets;
 
 namespace Migrant.Blocks._3_0
 {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Migrant.Blocks;
 using Migrant.Blocks.Base;
-using Migrant.DataSets;
-using Migrant.Utility;
 
 namespace Migrant.Blocks._3_0
 {

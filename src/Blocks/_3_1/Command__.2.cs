@@ -1,6 +1,5 @@
 using Migrant.Blocks.Base;
 using Migrant.Blocks._3_0;
-using Migrant.Blocks._5_0;
 using System;
 
 namespace Migrant.Blocks._3_1 {

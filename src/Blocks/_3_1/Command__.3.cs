@@ -1,4 +1,3 @@
-using Migrant.Blocks._5_0;
 
 namespace Migrant.Blocks._3_1 {
     public class Text退菜 {

@@ -1,5 +1,4 @@
 using Migrant.Blocks.Base;
-using Migrant.Blocks._5_0;
 using System;
 
 namespace Migrant.Blocks._3_2 {

@@ -1,6 +1,3 @@
-using Migrant.Attributes;
-using Migrant.Attributes.Text;
-using Migrant.Attributes.Bits;
 using Migrant.Blocks.Base;
 namespace Migrant.Blocks._5_0_0_5 {
 	//报修设备

@@ -1,4 +1,3 @@
-using Migrant.Blocks._5_0;
 
 namespace Migrant.Blocks._7_0 {
     public class Text重量确认上传Item {

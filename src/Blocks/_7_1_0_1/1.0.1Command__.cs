@@ -1,7 +1,5 @@
 using System;
 using Migrant.Blocks.Base;
-using Migrant.DataSets;
-using Migrant.Utility;
 
 namespace Migrant.Blocks._7_1_0_1
 {

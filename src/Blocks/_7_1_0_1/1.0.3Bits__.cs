@@ -1,7 +1,5 @@
 using System;
-using Migrant.Utility;
 using Migrant.Blocks;
-using Migrant.DataSets;
 using Migrant.Blocks.Base;
 
 namespace Migrant.Blocks._7_1_0_1

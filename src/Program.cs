@@ -1,0 +1,14 @@
+using System;
+
+namespace Migrant
+{
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main()
+        {
+            Dependencies.Initialize();
+            ConfigurableParameters.Read();
+        }
+    }
+}

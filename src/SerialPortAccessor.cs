@@ -1,0 +1,7 @@
+namespace Migrant
+{
+    // SKELETON (issue 10 replaces it)
+    public class SerialPortAccessor
+    {
+    }
+}
