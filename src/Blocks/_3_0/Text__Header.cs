@@ -1,6 +1,6 @@
 using Migrant;
 
-namespace Migrant.Blocks._3_12
+namespace Migrant.Blocks._3_0
 {
     /// <summary>
     /// 3.12
