@@ -5,6 +5,7 @@ using System.Text;
 using Migrant;
 using Migrant.Blocks.Base;
 using Migrant.Blocks._3_0;
+using Bits套餐 = Migrant.Blocks._3_20_0_2.Bits套餐;
 
 namespace Migrant.Blocks._7_0
 {

@@ -1,4 +1,5 @@
 using Migrant.Blocks.Base;
+using Migrant.Blocks._3_0;
 
 namespace Migrant.Blocks._7_2_0_1
 {
