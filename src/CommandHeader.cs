@@ -14,7 +14,8 @@ namespace Migrant
         public override bool Equals(object obj)
         {
             var header = obj as CommandHeader;
-            return header != null && header.命令 == 命令 && Equals(header.点菜机机号, 点菜机机号);
+            return header != null && header.命令 == 命令
+                && CodePropertyConverter.Value2Text(header.点菜机机号, 8) == CodePropertyConverter.Value2Text(点菜机机号, 8);
         }
 
         public override int GetHashCode()
