@@ -45,7 +45,7 @@ namespace Migrant.Blocks.Base
 
         private static IEnumerable<string> GetLines(int lineLength, string text)
         {
-            foreach (var paragraph in text.Replace("\r", string.Empty).Split('\n'))
+            foreach (var paragraph in text.Replace("\r\n", "\n").Split('\r', '\n'))
             {
                 var line = new StringBuilder();
                 var length = 0;
