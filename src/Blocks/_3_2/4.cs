@@ -1,4 +1,5 @@
 using Migrant.Blocks.Base;
+using Migrant.Blocks._3_3_0_2;
 using System;
 
 namespace Migrant.Blocks._3_2

@@ -1,3 +1,5 @@
+using Migrant.Blocks._3_0;
+
 namespace Migrant.Blocks._3_2
 {
     public class Command点临时菜 : Base.CommandReHint<Bits点临时菜, Text点临时菜>

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
+using Migrant.Blocks._3_0;
 
 namespace Migrant.Blocks._3_20_0_2
 {

@@ -1,0 +1,86 @@
+namespace Migrant.Blocks._3_3_0_2
+{
+    /// <summary>
+    /// 点菜明细(3.3.0.2)：与3.2相同。
+    /// </summary>
+    public class Bits点菜明细
+    {
+        /// <summary>
+        /// 菜品号
+        /// </summary>
+        [BCDCode(4)]
+        public Code 菜品号 { get; set; }
+
+        /// <summary>
+        /// 数量
+        /// </summary>
+        [Decimal(3, 1, 2)]
+        public decimal 数量 { get; set; }
+
+        /// <summary>
+        /// 辅助数量
+        /// </summary>
+        [Decimal(3, 1, 2)]
+        public decimal 辅助数量 { get; set; }
+
+        /// <summary>
+        /// 时价价格
+        /// </summary>
+        [Decimal(3, 1, 2)]
+        public decimal 时价价格 { get; set; }
+
+        /// <summary>
+        /// 明细编号
+        /// </summary>
+        [BCDCode(1)]
+        public Code 明细编号 { get; set; }
+
+        /// <summary>
+        /// 套餐数量
+        /// </summary>
+        [Integer(IntegerBtyes._1)]
+        public int 套餐数量 { get; set; }
+
+        /// <summary>
+        /// 备注1
+        /// </summary>
+        [BCDCode(2)]
+        public Code 备注1 { get; set; }
+
+        /// <summary>
+        /// 备注2
+        /// </summary>
+        [BCDCode(2)]
+        public Code 备注2 { get; set; }
+
+        /// <summary>
+        /// 备注3
+        /// </summary>
+        [BCDCodeOrGB2312(24)]
+        public Or<Code, string> 备注3 { get; set; }
+
+        /// <summary>
+        /// 套餐号
+        /// </summary>
+        [BCDCode(3)]
+        public Code 套餐号 { get; set; }
+
+        /// <summary>
+        /// 起菜标记
+        /// </summary>
+        [IntegerEnum(IntegerBtyes._1, typeof(_3_2.Enum起菜标记))]
+        public _3_2.Enum起菜标记 起菜标记 { get; set; }
+
+        /// <summary>
+        /// 赠送标记
+        /// </summary>
+        [Boolean]
+        public bool 赠送标记 { get; set; }
+
+        /// <summary>
+        /// 价格标记
+        /// </summary>
+        [IntegerEnum(IntegerBtyes._1, typeof(_3_1.价格标记))]
+        public _3_1.价格标记 价格标记 { get; set; }
+    }
+}
