@@ -13,7 +13,7 @@ namespace Migrant.Tests
 
         public FakeBackOffice(string command, int pda, params string[] answerLines)
         {
-            Header = new CommandHeader { 命令 = command, 点菜机机号 = new Code(pda) };
+            Header = new CommandHeader { 命令 = command, 点菜机机号 = new Code(pda.ToString("D8")) };
             _answer = string.Concat(answerLines.Select(line => line + "\r"));
         }
 
