@@ -5,6 +5,8 @@ namespace Migrant
     /// </summary>
     public static class CommandCodes
     {
+        public const byte Poll = 0;
+        public const byte Configure = 128;
         public const byte Erasure = 144;
         public const byte Write = 145;
         public const byte Read = 146;

@@ -5,7 +5,7 @@ namespace Migrant
 {
     public class Download : Task
     {
-        private const int ContentLength = 778;
+        internal const int ContentLength = 778;
 
         private readonly IDownloadRaiser _raiser;
         private readonly IDownloadSwitch _downloadSwitch;
