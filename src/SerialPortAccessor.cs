@@ -225,9 +225,7 @@ namespace Migrant
                            {
                                HasError = HasError,
                                Address = PDA == 0 ? null : new Code(PDA),
-                               Message = HasError
-                                             ? Constants.DefaultEncoding.GetString(Bytes, HeaderLength, DataLength)
-                                             : BitConverter.ToString(Bytes, HeaderLength, DataLength)
+                               Message = HasError ? Constants.DefaultEncoding.GetString(Data) : BitConverter.ToString(Data)
                            };
             }
         }
