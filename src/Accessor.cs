@@ -196,7 +196,7 @@ namespace Migrant
                 {
                     if (_stop.WaitOne(0))
                         return;
-                    if (OnRespondError != null) OnRespondError(ex.Message);
+                    if (_linked != false && OnRespondError != null) OnRespondError(ex.Message);
                     DeLinked();
                 }
             } while (!_stop.WaitOne(ConfigurableParameters.Interval));
