@@ -1,7 +1,50 @@
 using System;
+using System.Windows.Forms;
 
 namespace Migrant
 {
+    /// <summary>
+    /// 监视器:显示运行消息,显示期间记录下载和接收器的事件。
+    /// </summary>
+    public class MonitorWindow : Form, IMonitor, IMonitorSwitch
+    {
+        private readonly TextBox text_Log;
+
+        public MonitorWindow()
+        {
+            text_Log = new TextBox
+                           {
+                               Dock = DockStyle.Fill,
+                               Multiline = true,
+                               ReadOnly = true,
+                               ScrollBars = ScrollBars.Both,
+                               WordWrap = false
+                           };
+            Controls.Add(text_Log);
+            Text = "监视器";
+            Size = new System.Drawing.Size(640, 400);
+        }
+
+        public bool IsOpen
+        {
+            get { return Visible; }
+        }
+
+        public void ShowMessage(string message)
+        {
+            text_Log.AppendText(message.TrimEnd() + "\r\n");
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
+            e.Cancel = true;
+            Hide();
+        }
+    }
+
     public class StatusEventInterceptor : IDisposable
     {
         private readonly IDownloadMonitor _source;
