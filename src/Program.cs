@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 
 using log4net;
@@ -74,7 +73,6 @@ namespace Migrant
                 accessor.DownloadSwitch = downloadSwitch;
             }
             var download = new Download(sender, accessors, block, events, downloadSwitch);
-            dispatcher.DownloadRequested += () => ThreadPool.QueueUserWorkItem(state => download.Process());
             window.Initialize(accessors, download, events);
             window.Start(accessors, builder);
             Runtime.ShowAccessorInformations(builder, accessors, data);

@@ -27,18 +27,9 @@ namespace Migrant.Engine
             }
         }
 
-        /// <summary>
-        /// 后台要求下载(唤醒码100)。
-        /// </summary>
-        public event System.Action DownloadRequested;
-
         public void Receive(int code)
         {
-            var downloadRequested = DownloadRequested;
-            if (code == (int)MessageCode.BeginProcessBitsAndWriteResult && downloadRequested != null)
-                downloadRequested();
-            else
-                GetEvent(code).Set();
+            GetEvent(code).Set();
         }
 
         public void Close()

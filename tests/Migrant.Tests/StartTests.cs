@@ -20,32 +20,13 @@ namespace Migrant.Tests
         private static readonly string TxtFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TXT");
         private readonly UdpHandler _udp = new UdpHandler(0, new UdpListener(new IPEndPoint(IPAddress.Loopback, 9)));
 
-        /// <summary>3.0的两个下载项和空命令表(程序里是Block3_0)。</summary>
-        private class 测试版本 : Block
-        {
-            private readonly IDownloadItem[] _items;
-            private readonly ICommand _commands = new Commands(new ICommandParser[0]);
-
-            public 测试版本()
-            {
-                var 菜品 = new Blocks._3_0.Download菜品();
-                菜品.Init("菜品", 3, 0, 0x1000, null);
-                var 做法 = new Blocks._3_0.Download做法();
-                做法.Init("做法", 9, 0x1000, 0x2000, null);
-                _items = new IDownloadItem[] { 菜品, 做法 };
-            }
-
-            public override IEnumerable<IDownloadItem> DownloadItems { get { return _items; } }
-            public override ICommand Commands { get { return _commands; } }
-        }
-
         private MainWindow Start(string 接收器, string 点菜机)
         {
             Directory.CreateDirectory(TxtFolder);
             File.WriteAllText(Path.Combine(TxtFolder, "酒店.TXT"), "测试酒店\r\n", Constants.DefaultEncoding);
             File.WriteAllText(Path.Combine(TxtFolder, "接收器.TXT"), 接收器, Constants.DefaultEncoding);
             File.WriteAllText(Path.Combine(TxtFolder, "点菜机.TXT"), 点菜机, Constants.DefaultEncoding);
-            var window = Program.CreateMainWindow(new 测试版本(), new Sender(_udp, new IPEndPoint(IPAddress.Loopback, 9)), new Dispatcher());
+            var window = Program.CreateMainWindow(new Blocks._3_0.Block3_0(), new Sender(_udp, new IPEndPoint(IPAddress.Loopback, 9)), new Dispatcher());
             window.Show();
             Application.DoEvents();
             return window;
@@ -82,7 +63,7 @@ namespace Migrant.Tests
                 Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.Equal(2, item.ImageIndex));
 
                 var tree = All(window).OfType<TreeView>().Single();
-                Assert.Equal(new[] { "菜品", "做法" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "菜品", "做法", "套餐", "套餐明细" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { 2, 1 }, tree.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Nodes.Count));
 
                 Assert.True(window.Monitor.Visible);
@@ -236,7 +217,8 @@ namespace Migrant.Tests
                 items.Nodes[0].Checked = false;
                 Assert.False(((IDownloadItem)items.Nodes[0].Tag).Selected);
                 Assert.True(items.Checked);
-                items.Nodes[1].Checked = false;
+                foreach (TreeNode node in items.Nodes)
+                    node.Checked = false;
                 Assert.False(items.Checked);
                 window.Close();
             }
