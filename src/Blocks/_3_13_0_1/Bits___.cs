@@ -1,5 +1,6 @@
 using Migrant.Blocks._3_2;
 using Migrant.Blocks._3_3_0_2;
+using Bits点菜明细 = Migrant.Blocks._3_2.Bits点菜明细;
 
 namespace Migrant.Blocks._3_13_0_1
 {
