@@ -1,6 +1,9 @@
 using System;
 using Migrant.Blocks.Base;
 using Migrant.Blocks._3_0;
+using Bits点菜 = Migrant.Blocks._3_8_0_1.Bits点菜;
+using Bits点菜明细 = Migrant.Blocks._3_8_0_1.Bits点菜明细;
+using Text点菜Item = Migrant.Blocks._3_8_0_1.Text点菜Item;
 namespace Migrant.Blocks._7_0 {
     public class Command点菜:CommandDetailAnd流水号ReHint<Bits点菜,Bits点菜明细,Text点菜Header,Text点菜Item> {
         protected override Code Get流水号(Bits点菜 parameters) {
