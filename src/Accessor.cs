@@ -262,7 +262,7 @@ namespace Migrant
                     throw new RespondErrorException(string.Format("不支持的命令{0}!", request.Code));
 
                 var invoke = new CommandInvoke(_sender, _dispatcher, Com,
-                                               new CommandHeader { 命令 = parser.TextCode, 点菜机机号 = new Code(request.PDA.ToString("00000000")) });
+                                               new CommandHeader { 命令 = parser.TextCode, 点菜机机号 = new Code(request.PDA) });
                 result.Parameters = parser.GetArguments(result.Address, request.DataLength, request.Bytes);
                 result.Result = parser.Invoke(invoke, result.Parameters);
                 result.Watting = parser.Waitting;

@@ -13,7 +13,7 @@ namespace Migrant.Tests
 
         public FakeBackOffice(string command, int pda, params string[] answerLines)
         {
-            Header = new CommandHeader { 命令 = command, 点菜机机号 = new Code(pda.ToString("D8")) };
+            Header = new CommandHeader { 命令 = command, 点菜机机号 = new Code(pda) };
             _answer = string.Concat(answerLines.Select(line => line + "\r"));
         }
 
