@@ -46,7 +46,6 @@ namespace Migrant
             }
             catch (Exception ex)
             {
-                DataLength = 0;
                 raiser.RaiseError(_name, ex);
             }
         }
