@@ -41,7 +41,7 @@ namespace Migrant.Engine
             if (_invoker == null || !_invoker.InvokeRequired)
                 handler.DynamicInvoke(arguments);
             else
-                _invoker.Invoke(handler, arguments);
+                _invoker.BeginInvoke(handler, arguments);
         }
 
         public void RaiseBegin()

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Migrant.BitsConverter.Converters;
 using Migrant.Blocks._3_0;
 using Migrant.Engine;
@@ -167,6 +168,38 @@ namespace Migrant.Tests
         }
 
         [Fact]
+        public void StopReturnsWhileADownloadWaitsForTheWindowAndTheProgressArrivesLaterInOrder()
+        {
+            using (var window = new Control())
+            {
+                // The window's thread is this one; it is busy in Stop, as the main window is when it closes.
+                window.CreateControl();
+                var events = new DownloadEvents(window);
+                events.OnProcessing += (com, port, name, complete, codes) => Log(string.Format("progress {0} {1}", name, complete));
+                _accessor.Raiser = events;
+                var item = 做法("做法", 30, 0x1FFF);
+                item.Ready4Write(events);
+                _accessor.Start();
+                WaitFor("idle");
+                new Thread(() => _accessor.Access(new IDownloadItem[] { item })) { IsBackground = true }.Start();
+                for (var i = 0; i < 100 && !_receiver.Codes.Contains((byte)0x91); i++)
+                    Thread.Sleep(50);
+                Thread.Sleep(ConfigurableParameters.Interval + ConfigurableParameters.Interval); // the polling thread now waits for the download's lock
+
+                var stop = new Thread(_accessor.Stop);
+                stop.Start();
+                var stopped = stop.Join(5000);
+                while (stop.IsAlive)
+                    Application.DoEvents();
+
+                Assert.True(stopped);
+                Assert.DoesNotContain(Logged, line => line.StartsWith("progress"));
+                Application.DoEvents();
+                Assert.Equal(new[] { "progress 做法 1", "progress 做法 2", "progress  3" }, Logged.Where(line => line.StartsWith("progress")));
+            }
+        }
+
+        [Fact]
         public void UncheckedReceiverIsLeftAlone()
         {
             var item = 做法("做法", 2, 0x1FFF);
@@ -235,7 +268,7 @@ namespace Migrant.Tests
         }
 
         /// <summary>
-        /// Plays one receiver and its PDAs over a stream (PLAN "Serial frame").
+        /// Plays one receiver and its PDAs over a stream (the frame comment at the top of src/SerialPortAccessor.cs).
         /// </summary>
         private class FakeReceiver
         {
