@@ -1,15 +1,17 @@
 // Stand-in for the radio receivers (接收器) and the PDAs (点菜机) behind them (a device).
 // Each receiver is a pseudo-terminal; the link COM{n} in Migrant's working folder points at its slave
 // side, so Migrant opens it as its serial port "COMn" (start Migrant with LD_PRELOAD=stubs/ptyshim.so).
-// Frames (PLAN.md "Serial frame"): [0] 'P'/'T'/'M' [1] system [2] PDA (0 = receiver) [3] receiver
-// [4] flags (bit0 waiting, bit1 error) [5] code [6..7] data length big-endian [8..] data.
+// Frames (the frame comment at the top of src/SerialPortAccessor.cs): [0] 'P'/'T'/'M' [1] system
+// [2] PDA (0 = receiver) [3] receiver [4] flags (bit0 waiting, bit1 error) [5] code
+// [6..7] data length big-endian [8..] data.
 // Answers Configure 0x80 and Poll 0x00; keeps 1 MiB of memory per PDA for Erasure 0x90, Write 0x91,
 // Update 0x93 and Read 0x92; prints every other 'P' frame (Migrant's reply to a PDA request).
 // Usage:  mono Receiver.exe [Migrant's folder] [receiver ...]     (defaults: . 1 2)
 //   a receiver is "n" (its PDAs are read from the folder's TXT/点菜机.TXT: "PDA receiver" per line)
 //   or "n:p,p,..." (its PDA numbers given here), e.g.  mono Receiver.exe ~/migrant 1:1,2 2:3
 // Standard input, one request per line: PDA-number command-code(hex) data(hex, may be empty),
-//   e.g. "3 01 0000000312"; it is sent as a 'T' frame of that PDA at its receiver's next poll.
+//   e.g. "3 01 0000000003001212345678303030303030303030303031" (登录);
+//   it is sent as a 'T' frame of that PDA at its receiver's next poll.
 using System;
 using System.Collections.Generic;
 using System.IO;
