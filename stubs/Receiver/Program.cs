@@ -10,7 +10,7 @@
 //   a receiver is "n" (its PDAs are read from the folder's TXT/点菜机.TXT: "PDA receiver" per line)
 //   or "n:p,p,..." (its PDA numbers given here), e.g.  mono Receiver.exe ~/migrant 1:1,2 2:3
 // Standard input, one request per line: PDA-number command-code(hex) data(hex, may be empty),
-//   e.g. "3 01 0000000003001212345678303030303030303030303031" (登录);
+//   e.g. "3 01 000000000300121234567830303030303030303031" (登录);
 //   it is sent as a 'T' frame of that PDA at its receiver's next poll.
 using System;
 using System.Collections.Generic;
