@@ -168,7 +168,7 @@ namespace Migrant.Tests
         }
 
         [Fact]
-        public void StopReturnsWhileADownloadWaitsForTheWindowAndTheProgressArrivesLaterInOrder()
+        public void StopDuringADownloadReturnsThoughTheWindowIsBusyAndItsProgressArrivesLaterInOrder()
         {
             using (var window = new Control())
             {
