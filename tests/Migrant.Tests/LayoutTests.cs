@@ -109,6 +109,8 @@ namespace Migrant.Tests
             new BCDCodeConverter(4).ConvertObject2Bits(new Code("123"), 0, bytes);
             Assert.Equal(Hex("123AAAAA"), bytes);
             Assert.Throws<FormatException>(() => new BCDCodeConverter(4).ConvertObject2Bits(new Code("12x"), 0, bytes));
+            Assert.Throws<ConvertBytesException>(() => new BCDCodeConverter(2).ConvertObject2Bits(new Code("12345"), 0, bytes));
+            Assert.Equal(0xAA, bytes[2]);
 
             // decimal: the fraction byte cannot exceed the precision
             Assert.Throws<ConvertBytesException>(() => new DecimalConverter(3, 1, 2).ConvertBits2Object(0, Hex("000164")));

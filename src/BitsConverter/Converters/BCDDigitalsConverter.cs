@@ -51,6 +51,8 @@ namespace Migrant.BitsConverter.Converters
             int pCount = value.Length ;
             if( pCount == 0 )
                 return ;
+            if( pCount > length * 2 )
+                throw new ConvertBytesException( string.Format( "数字{0}的位数{1}超过了{2}!", value, pCount, length * 2 ) ) ;
             for( int i = 0 ; i < pCount ; i++ ) 
             {
                 char temp = value[i] ;
