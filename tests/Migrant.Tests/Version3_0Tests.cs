@@ -296,6 +296,7 @@ namespace Migrant.Tests
             var bits = second.Run(parser, Cat(台号12, Hex("00 2E")));
             Assert.Null(second.Request);
             Assert.Equal(Hex("00 2E 00 2E 01 00 00 00 00 46"), bits.Take(10).ToArray());
+            Assert.Equal(Hex("00 2E 00 64 00"), new FakeBackOffice("11", 3, "1", "0").Run(parser, Cat(台号12, Hex("00 64"))));
 
             Assert.Throws<RespondErrorException>(() => new FakeBackOffice("11", 3, "1", "0").Run(parser, Cat(台号12, Hex("00 00"))));
             Assert.Throws<RespondErrorException>(() => new FakeBackOffice("11", 3, "1", "0").Run(parser, Cat(台号12, Hex("03 E9"))));
