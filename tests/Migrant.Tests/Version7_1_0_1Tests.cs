@@ -286,6 +286,9 @@ namespace Migrant.Tests
             Assert.Equal(B(0, 1, new byte[] { 0x00, 0x00, 0x12, 0x34 }, 0x00, 0x12, G("足浴", 20), 0, 88, 0, G("位", 4),
                 (byte)项目类型.可修改数量, G("zy", 10)), bits);
 
+            var marks = (项目类型)Download(item, typeof(Bits入单项目), "00001234" + "0012" + "足浴" + new string(' ', 16) + "   88.00" + "位  " + "011" + "zy")[35];
+            Assert.Equal(new[] { false, true, true }, new[] { 项目类型.可修改数量, 项目类型.服务员项目, 项目类型.技师项目 }.Select(f => marks.HasFlag(f)));
+
             item.Content = "00001234" + "0012" + "足浴" + new string(' ', 16) + "65536.00" + "位  " + "100" + "zy";
             Assert.Throws<ParseTextException>(() => item.Parse());
         }
