@@ -55,6 +55,8 @@ namespace Migrant
                 catch (Exception ex)
                 {
                     _log.InfoFormat("Listen udp error : {0}", ex.Message);
+                    if (!(ex is ObjectDisposedException))
+                        _client.BeginReceive(_endReceive, _State);
                 }
             }
         }
@@ -72,7 +74,14 @@ namespace Migrant
 
         private void EndSend(IAsyncResult result)
         {
-            _client.EndSend(result);
+            try
+            {
+                _client.EndSend(result);
+            }
+            catch (Exception ex)
+            {
+                _log.InfoFormat("Send udp error : {0}", ex.Message);
+            }
         }
 
         public void Send(IPEndPoint endPoint, byte[] data)

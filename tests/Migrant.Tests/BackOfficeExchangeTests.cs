@@ -129,6 +129,27 @@ namespace Migrant.Tests
         }
 
         [Fact]
+        public void AFailedSendOrAFailingListenerDoesNotStopTheExchange()
+        {
+            // the test host swallows a thread pool thread's exception: the send's error must be caught and logged
+            var log = new log4net.Appender.MemoryAppender();
+            var logger = (log4net.Repository.Hierarchy.Logger)log4net.LogManager.GetLogger(typeof(UdpHandler)).Logger;
+            logger.Repository.Configured = true;
+            logger.AddAppender(log);
+            _udp.Send(new IPEndPoint(IPAddress.Loopback, 0), new byte[12]);
+            _sender.Send(Receiver);
+            Assert.Equal(Receiver, ReceiveWakeUp());
+
+            _dispatcher.Reset(Receiver);
+            _dispatcher.Closed += () => { throw new InvalidOperationException("the window is gone"); };
+            WakeMigrant(_backOffice, 255);
+            WakeMigrant(_backOffice, Receiver);
+            Assert.True(_dispatcher.Wait(Receiver, TimeSpan.FromSeconds(5)));
+            logger.RemoveAppender(log);
+            Assert.Contains(log.GetEvents(), e => e.RenderedMessage.StartsWith("Send udp error"));
+        }
+
+        [Fact]
         public void Code255Closes()
         {
             var closed = new ManualResetEvent(false);
