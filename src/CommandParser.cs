@@ -82,13 +82,13 @@ namespace Migrant
                 var count = 0;
                 for (int i = 8; i < endIndex; i++)
                 {
-                    builderBuilder.AppendFormat("{0:2X} ", request[i]);
+                    builderBuilder.AppendFormat("{0:X2} ", request[i]);
                     count++;
                     if (count % 32 == 0)
                         builderBuilder.AppendLine();
                 }
 
-                throw new ConvertBytesException(String.Format("解析命令{0}的参数时发生错误!Hint:{1}", Name, ex.Message));
+                throw new ConvertBytesException(String.Format("解析命令{0}的参数时发生错误!Hint:{1}{2}", Name, ex.Message, builderBuilder), ex);
             }
             catch (Exception ex)
             {
@@ -192,8 +192,7 @@ namespace Migrant
             var buffer = _Buffer;
             lock (buffer)
             {
-                reader.Read(_Buffer, 0, 2);
-                var c = _Buffer[0];
+                var c = reader.Read(_Buffer, 0, 2) > 0 ? _Buffer[0] : '\0';
                 switch (c)
                 {
                     case '1':

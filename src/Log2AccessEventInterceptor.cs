@@ -130,7 +130,7 @@ namespace Migrant
             {
                 return "<No Parameters>";
             }
-            var contents = content as IEnumerable;
+            var contents = content is string ? null : content as IEnumerable;
             if (contents == null)
             {
                 return "/" + content ?? "<Null>";
@@ -145,7 +145,7 @@ namespace Migrant
                 }
                 else
                 {
-                    result.Append("/" + item ?? "<Null>");
+                    result.Append("/" + (item ?? "<Null>"));
                 }
             }
             return result.ToString();

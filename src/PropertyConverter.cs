@@ -60,8 +60,8 @@ namespace Migrant
         {
             value = value.TrimEnd(' ');
             for (int i = 0; i < value.Length; i++)
-                if (!char.IsLetter(value[i]))
-                    throw new ParseTextException(string.Format("文本必由英文字母组成!,实际为{0}", value));
+                if (value[i] != '_' && (value[i] > 127 || !char.IsLetter(value[i])))
+                    throw new ParseTextException(string.Format("文本必由英文字母及下划线组成!,实际为{0}", value));
 
             return (MnemonicCode)value.ToLower();
         }

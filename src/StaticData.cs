@@ -95,7 +95,7 @@ namespace Migrant
             {
                 value = value ?? string.Empty;
                 int length = Constants.DefaultEncoding.GetByteCount(value);
-                _accessor["酒店名称"] = value.PadRight(20 - length + value.Length);
+                _accessor["酒店名称"] = value.PadRight(Math.Max(20 - length + value.Length, 0));
             }
         }
 

@@ -103,7 +103,7 @@ namespace Migrant
             if (content == null)
                 return "<No Parameters>";
 
-            var e = content as System.Collections.IEnumerable;
+            var e = content is string ? null : content as System.Collections.IEnumerable;
             if (e == null)
                 return "/" + content == null ? "<Null>" : "/" + content;
 

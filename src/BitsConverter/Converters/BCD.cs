@@ -147,7 +147,8 @@ namespace Migrant.BitsConverter.Converters
 
             var result = new string(chars.ToArray());
 
-            System.Convert.ToInt64(result);
+            if (result.Length == 0)
+                throw new System.FormatException("BCD码中没有数字!");
             return result;
         }
     }

@@ -24,7 +24,7 @@ namespace Migrant.BitsConverter.Converters
         /// 实例化IntegerConverter。
         /// </summary>
         public IntegerConverter(IntegerBtyes length)
-            : this(length, int.MinValue, int.MaxValue)
+            : this(length, length == IntegerBtyes._4 ? int.MinValue : 0, int.MaxValue)
         { }
 
         public override int Bits2Object(int startIndex, byte[] data)

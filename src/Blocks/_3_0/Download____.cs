@@ -26,7 +26,7 @@ namespace Migrant.Blocks._3_0
                 throw new ParseTextException("套餐的编号必须为两位!");
             if (text.套餐菜组号.Text == null || text.套餐菜组号.Text.Length != 2)
                 throw new ParseTextException("套餐明细编号必须为两位!");
-            if (text.数量.ToString().Length > 6)
+            if (text.数量 > 999.99M)
                 throw new ParseTextException("套餐的数量不能大于999.99!");
             return new CodePair {Code1 = text.套餐号, Code2 = text.套餐菜组号};
         }
@@ -60,6 +60,8 @@ namespace Migrant.Blocks._3_0
             _mapping[key2].Add(key1);
 
             int count = source.Count;
+            if (count > 30)
+                throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", key1));
 
             var par = count - 1;
             for (var i = 0; i < count; i++)

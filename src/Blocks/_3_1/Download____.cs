@@ -23,7 +23,7 @@ namespace Migrant.Blocks._3_1
                 throw new ParseTextException("套餐的编号必须为六位!");
             if (text.套餐菜组号.Text == null || text.套餐菜组号.Text.Length != 2)
                 throw new ParseTextException("套餐明细编号必须为两位!");
-            if (text.数量.ToString().Length > 6)
+            if (text.数量 > 999.99M)
                 throw new ParseTextException("套餐的数量不能大于999.99!");
             return new CodePair {Code1 = text.套餐号, Code2 = text.套餐菜组号};
         }
@@ -56,6 +56,8 @@ namespace Migrant.Blocks._3_1
                 _mapping.Add(hashCode, new List<Code>());
             _mapping[hashCode].Add(code);
             int count = source.Count;
+            if (count > 30)
+                throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", code));
             int defaultIndex = count - 1;
             for (int i = 0; i < count; i++)
             {

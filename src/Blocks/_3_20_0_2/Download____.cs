@@ -31,7 +31,7 @@ namespace Migrant.Blocks._3_20_0_2
         {
             if (text.套餐号.Text == null || text.套餐号.Text.Length != 2) throw new ParseTextException("套餐的编号必须为两位!");
             if (text.套餐菜组号.Text == null || text.套餐菜组号.Text.Length != 2) throw new ParseTextException("套餐明细编号必须为两位!");
-            if (text.数量.ToString().Length > 6) throw new ParseTextException("套餐的数量不能大于999.99!");
+            if (text.数量 > 999.99M) throw new ParseTextException("套餐的数量不能大于999.99!");
             return new Migrant.Blocks.Base.CodePair { Code1 = text.套餐号, Code2 = text.套餐菜组号 };
         }
         /// <summary>
@@ -79,6 +79,7 @@ namespace Migrant.Blocks._3_20_0_2
             this._mapping[c].Add(code);
             //如果用户不指定，那么可以替换项的默认就是最后一位菜品和数量
             int length = source.Count;
+            if (length > 30) throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", code));
             int index = length - 1;
             for (int i = 0; i < length; i++)
             {

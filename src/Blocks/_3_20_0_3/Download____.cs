@@ -40,7 +40,7 @@ namespace Migrant.Blocks._3_20_0_3
             if (text.套餐菜组号.Text == null || text.套餐菜组号.Text.Length != 2)
                 throw new ParseTextException("套餐明细编号必须为两位!");
 
-            if (text.数量.ToString().Length > 6)
+            if (text.数量 > 999.99M)
                 throw new ParseTextException("套餐的数量不能大于999.99!");
 
             return new CodePair() { Code1 = text.套餐号, Code2 = text.套餐菜组号 };
@@ -85,6 +85,8 @@ namespace Migrant.Blocks._3_20_0_3
 
             // 如果没有设置缺省选中标志, 则设置很多次, 以最后一次为准!
             int realCount = source.Count;
+            if (realCount > 30)
+                throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", detail.Code));
             int defaultIndex = realCount - 1;
             for (int i = 0; i < realCount; i++)
             {

@@ -24,7 +24,7 @@ namespace Migrant.Blocks._7_0
                 throw new ParseTextException("套餐的编号必须为两位!");
             if (text.套餐菜组号.Text == null || text.套餐菜组号.Text.Length != 2)
                 throw new ParseTextException("套餐明细编号必须为两位!");
-            if (text.数量.ToString().Length > 6)
+            if (text.数量 > 999.99M)
                 throw new ParseTextException("套餐的数量不能大于999.99!");
             return new CodePair {Code1 = text.套餐号, Code2 = text.套餐菜组号};
         }
@@ -60,6 +60,8 @@ namespace Migrant.Blocks._7_0
                 _mapping.Add(str, new List<Code>());
             _mapping[str].Add(code);
             int count = source.Count;
+            if (count > 20)
+                throw new ParseTextException(string.Format("套餐明细{0}的换项超过了20!", code));
             int index = count - 1;
             int i = 0;
             while (i < count)
