@@ -66,9 +66,10 @@ namespace Migrant.Blocks.Base {
 
         protected override ReturnValueBitsT ReturnResult(List<ReturnValueItemBitsT> items, ParametersBitsT parameters,
             int baseNumber) {
-            int realCount = baseNumber + _pageCount > items.Count ? System.Math.Max(items.Count - baseNumber, 0) : _pageCount;
+            baseNumber = System.Math.Min(baseNumber, items.Count);
+            int realCount = baseNumber + _pageCount > items.Count ? items.Count - baseNumber : _pageCount;
             var returnItems = new ReturnValueItemBitsT[realCount];
-            items.CopyTo(System.Math.Min(baseNumber, items.Count), returnItems, 0, realCount);
+            items.CopyTo(baseNumber, returnItems, 0, realCount);
 
             return Convert(parameters, items.Count, returnItems);
         }
