@@ -26,7 +26,7 @@ namespace Migrant.Blocks.Base
 
         protected override Bits菜品明细 Convert(Text点菜信息 明细)
         {
-            if (明细.数量 > _jiage999_99)
+            if (明细.数量 > 菜品数量上限)
                 throw new ParseTextException("菜品的数量不能大于999.99!");
 
             Bits菜品明细 result = new Bits菜品明细();
@@ -41,7 +41,7 @@ namespace Migrant.Blocks.Base
         }
 
 
-        private static readonly Decimal _jiage999_99 = (Decimal)999.99;
+        private static readonly Decimal 菜品数量上限 = 999.99M;
 
 
     }

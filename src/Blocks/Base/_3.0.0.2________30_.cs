@@ -1,6 +1,6 @@
 namespace Migrant.Blocks.Base {
     public class Command下载状态菜品 : CommandTable下载<Text带状态的点菜信息, BitsResult状态菜品s, Bits状态菜品明细> {
-        private static readonly decimal _jiage999_99 = new decimal(999.99);
+        private static readonly decimal 菜品数量上限 = 999.99M;
 
         public Command下载状态菜品() : base( 45) {}
 
@@ -13,7 +13,7 @@ namespace Migrant.Blocks.Base {
         }
 
         protected override Bits状态菜品明细 Convert(Text带状态的点菜信息 明细) {
-            if(明细.数量 > _jiage999_99)
+            if(明细.数量 > 菜品数量上限)
                 throw new ParseTextException("菜品的数量不能大于999.99!");
 
             return new Bits状态菜品明细() {

@@ -6,7 +6,7 @@ namespace Migrant.Blocks._3_0
 {
     public class Command重量确认下载 : CommandTable下载<Text重量确认下载Item, BitsResult重量确认下载, BitsResult重量确认下载Item>
     {
-        static readonly decimal _jiage999_99 = new decimal(999.99);
+        static readonly decimal 菜品数量上限 = 999.99M;
 
         public Command重量确认下载() : base(27) { }
 
@@ -17,8 +17,8 @@ namespace Migrant.Blocks._3_0
 
         protected override BitsResult重量确认下载Item Convert(Text重量确认下载Item 明细)
         {
-            if (明细.数量 > _jiage999_99) throw new ParseTextException("菜品的数量不能大于999.99!");
-            if (明细.辅助数量 > _jiage999_99) throw new ParseTextException("菜品的辅助数量不能大于999.99!");
+            if (明细.数量 > 菜品数量上限) throw new ParseTextException("菜品的数量不能大于999.99!");
+            if (明细.辅助数量 > 菜品数量上限) throw new ParseTextException("菜品的辅助数量不能大于999.99!");
             return
                 new BitsResult重量确认下载Item
                 {

@@ -11,7 +11,7 @@ namespace Migrant.Blocks._3_0
     /// </summary>
     public class Download套餐明细 : DownloadItemMany2One<Bits套餐明细, Text套餐明细, CodePair>, IDownloadItemTwice, IDownloadItem
     {
-        private static readonly decimal _jiage255_99 = new decimal(255.99);
+        private static readonly decimal 套餐明细数量上限 = 255.99M;
         private static readonly Code _Empty = new Code(string.Empty);
         private readonly Dictionary<string, List<Code>> _mapping = new Dictionary<string, List<Code>>();
 
@@ -34,7 +34,7 @@ namespace Migrant.Blocks._3_0
         private static decimal GetDecimal(int index, IList<Text套餐明细> source)
         {
             var number = source[index].数量;
-            if (number > _jiage255_99)
+            if (number > 套餐明细数量上限)
                 throw new ParseTextException("套餐明细的数量不能大于255.99!");
             return number;
         }
@@ -44,7 +44,7 @@ namespace Migrant.Blocks._3_0
             if (count > index)
             {
                 var number = source[index].数量;
-                if (number > _jiage255_99)
+                if (number > 套餐明细数量上限)
                     throw new ParseTextException("套餐明细的数量不能大于255.99!");
                 return number;
             }

@@ -15,7 +15,7 @@ namespace Migrant.Blocks._3_20_0_2
         /// <summary>
         /// 数量上限为255.99
         /// </summary>
-        private static readonly decimal _jiage255_99 = 255.99M;
+        private static readonly decimal 套餐明细数量上限 = 255.99M;
         private static readonly Code _Empty = new Code(string.Empty);
         private readonly Dictionary<string, List<Code>> _mapping = new Dictionary<string, List<Code>>();
 
@@ -40,7 +40,7 @@ namespace Migrant.Blocks._3_20_0_2
         private static decimal GetDecimal(int index, IList<Text套餐明细> source)
         {
             decimal value = source[index].数量;
-            if (value > _jiage255_99)
+            if (value > 套餐明细数量上限)
             {
                 throw new ParseTextException("套餐明细的数量不能大于255.99!");
             }
@@ -54,7 +54,7 @@ namespace Migrant.Blocks._3_20_0_2
             if (count > index)
             {
                 decimal value = source[index].数量;
-                if (value > _jiage255_99)
+                if (value > 套餐明细数量上限)
                 {
                     throw new ParseTextException("套餐明细的数量不能大于255.99!");
                 }

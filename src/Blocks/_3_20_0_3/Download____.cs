@@ -47,12 +47,12 @@ namespace Migrant.Blocks._3_20_0_3
         }
 
 
-        private static readonly decimal _jiage255_99 = 255.99m;
+        private static readonly decimal 套餐明细数量上限 = 255.99m;
 
         private static decimal GetDecimal(int index, IList<Text套餐明细> source)
         {
             decimal decimalValue = source[index].数量;
-            if (decimalValue > _jiage255_99)
+            if (decimalValue > 套餐明细数量上限)
                 throw new ParseTextException("套餐明细的数量不能大于255.99!");
 
             return decimalValue;
@@ -63,7 +63,7 @@ namespace Migrant.Blocks._3_20_0_3
             if (count > index)
             {
                 decimal decimalValue = source[index].数量;
-                if (decimalValue > _jiage255_99)
+                if (decimalValue > 套餐明细数量上限)
                     throw new ParseTextException("套餐明细的数量不能大于255.99!");
 
                 return decimalValue;

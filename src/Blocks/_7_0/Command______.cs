@@ -11,12 +11,12 @@ namespace Migrant.Blocks._7_0
         {
             return new BitsResult重量确认下载 { 总条数 = count, 查询基数 = parameters.查询基数, Items = items };
         }
-        static readonly decimal _jiage999_99 = 999.99m;
+        static readonly decimal 菜品数量上限 = 999.99m;
         protected override BitsResult重量确认下载Item Convert(Text重量确认下载Item 明细)
         {
-            if (明细.数量 > _jiage999_99)
+            if (明细.数量 > 菜品数量上限)
                 throw new ParseTextException("菜品的数量不能大于999.99!");
-            if (明细.辅助数量 > _jiage999_99)
+            if (明细.辅助数量 > 菜品数量上限)
                 throw new ParseTextException("菜品的辅助数量不能大于999.99!");
             return new BitsResult重量确认下载Item
             {
