@@ -207,14 +207,14 @@ namespace Migrant
 
         protected static string GetAll(TextReader reader)
         {
-            var len = reader.ReadToEnd();
-            return string.IsNullOrEmpty(len) ? string.Empty : len;
+            var text = reader.ReadToEnd();
+            return string.IsNullOrEmpty(text) ? string.Empty : text;
         }
 
         protected static String GetLine(TextReader reader)
         {
-            var len = reader.ReadLine();
-            return string.IsNullOrEmpty(len) ? string.Empty : len;
+            var line = reader.ReadLine();
+            return string.IsNullOrEmpty(line) ? string.Empty : line;
         }
     }
 }
