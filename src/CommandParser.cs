@@ -77,18 +77,18 @@ namespace Migrant
             }
             catch (ConvertBytesException ex)
             {
-                var builderBuilder = new System.Text.StringBuilder();
-                builderBuilder.AppendLine();
+                var dump = new System.Text.StringBuilder();
+                dump.AppendLine();
                 var count = 0;
                 for (int i = 8; i < endIndex; i++)
                 {
-                    builderBuilder.AppendFormat("{0:X2} ", request[i]);
+                    dump.AppendFormat("{0:X2} ", request[i]);
                     count++;
                     if (count % 32 == 0)
-                        builderBuilder.AppendLine();
+                        dump.AppendLine();
                 }
 
-                throw new ConvertBytesException(String.Format("解析命令{0}的参数时发生错误!Hint:{1}{2}", Name, ex.Message, builderBuilder), ex);
+                throw new ConvertBytesException(String.Format("解析命令{0}的参数时发生错误!Hint:{1}{2}", Name, ex.Message, dump), ex);
             }
             catch (Exception ex)
             {
