@@ -189,8 +189,7 @@ namespace Migrant
         /// <exception cref="System.IO.IOException">数据读取出现故障或无法从端口读取数据</exception>
         protected static Boolean GetOneBoolean(TextReader reader)
         {
-            var buffer = _Buffer;
-            lock (buffer)
+            lock (_Buffer)
             {
                 var c = reader.Read(_Buffer, 0, 2) > 0 ? _Buffer[0] : '\0';
                 switch (c)
