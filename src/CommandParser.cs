@@ -56,8 +56,8 @@ namespace Migrant
         /// <returns></returns>
         public Object GetArguments(Code address, int dataLength, byte[] request)
         {
-            var startIndex = 8;
-            var endIndex = 8 + dataLength;
+            var startIndex = SerialPortAccessor.HeaderLength;
+            var endIndex = SerialPortAccessor.HeaderLength + dataLength;
             try
             {
                 Object parameter;
@@ -80,7 +80,7 @@ namespace Migrant
                 var dump = new System.Text.StringBuilder();
                 dump.AppendLine();
                 var count = 0;
-                for (int i = 8; i < endIndex; i++)
+                for (int i = SerialPortAccessor.HeaderLength; i < endIndex; i++)
                 {
                     dump.AppendFormat("{0:X2} ", request[i]);
                     count++;
