@@ -7,8 +7,7 @@ namespace Migrant
         protected override decimal? InnerFrom(string value, int length)
         {
             string text = value.Trim(new[] { ' ' });
-            decimal? result = !string.IsNullOrEmpty(text) ? decimal.Parse(text) : new decimal?();
-            return result;
+            return !string.IsNullOrEmpty(text) ? decimal.Parse(text) : new decimal?();
         }
 
         protected override string InnerTo(decimal? value, int length)
