@@ -11,9 +11,9 @@ namespace Migrant
     public abstract class ItemAttribute : Attribute
     {
         public IItemConvert Converter { get; private set; }
-        protected ItemAttribute(IItemConvert _converter)
+        protected ItemAttribute(IItemConvert converter)
         {
-            Converter = _converter;
+            Converter = converter;
         }
     }
 
