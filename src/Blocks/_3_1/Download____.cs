@@ -51,10 +51,10 @@ namespace Migrant.Blocks._3_1
         protected override Bits套餐明细 Convert(CodePair key, List<Text套餐明细> source)
         {
             var code = new Code(key.Code1.Text + key.Code2.Text);
-            string hashCode = key.Code1.Text;
-            if (!_mapping.ContainsKey(hashCode))
-                _mapping.Add(hashCode, new List<Code>());
-            _mapping[hashCode].Add(code);
+            string 套餐号 = key.Code1.Text;
+            if (!_mapping.ContainsKey(套餐号))
+                _mapping.Add(套餐号, new List<Code>());
+            _mapping[套餐号].Add(code);
             int count = source.Count;
             if (count > 30)
                 throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", code));
