@@ -53,31 +53,31 @@ namespace Migrant.Blocks._3_0
 
         protected override Bits套餐明细 Convert(CodePair key, List<Text套餐明细> source)
         {
-            var key1 = new Code(key.Code1.Text + key.Code2.Text);
-            var key2 = key.Code1.Text;
-            if (!_mapping.ContainsKey(key2))
-                _mapping.Add(key2, new List<Code>());
-            _mapping[key2].Add(key1);
+            var code = new Code(key.Code1.Text + key.Code2.Text);
+            var 套餐号 = key.Code1.Text;
+            if (!_mapping.ContainsKey(套餐号))
+                _mapping.Add(套餐号, new List<Code>());
+            _mapping[套餐号].Add(code);
 
             int count = source.Count;
             if (count > 30)
-                throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", key1));
+                throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", code));
 
-            var par = count - 1;
+            var defaultIndex = count - 1;
             for (var i = 0; i < count; i++)
             {
                 if (source[i].缺省选中标志)
                 {
-                    par = i;
+                    defaultIndex = i;
                     break;
                 }
             }
 
             return new Bits套餐明细
                        {
-                           编号 = key1,
-                           换项菜品编号 = count > 0 ? source[par].菜品号 : _Empty,
-                           数量 = count > 0 ? GetDecimal(par, source) : new decimal(0),
+                           编号 = code,
+                           换项菜品编号 = count > 0 ? source[defaultIndex].菜品号 : _Empty,
+                           数量 = count > 0 ? GetDecimal(defaultIndex, source) : new decimal(0),
 
                            换项数量 = count,
 
