@@ -74,9 +74,9 @@ namespace Migrant.Blocks._3_20_0_2
         protected override Bits套餐明细 Convert(Migrant.Blocks.Base.CodePair key, List<Text套餐明细> source)
         {
             Code code = new Code(key.Code1.Text + key.Code2.Text);//明细编号必须为4位
-            string c = key.Code1.Text;
-            if (!this._mapping.ContainsKey(c)) this._mapping.Add(c, new List<Code>());
-            this._mapping[c].Add(code);
+            string 套餐号 = key.Code1.Text;
+            if (!this._mapping.ContainsKey(套餐号)) this._mapping.Add(套餐号, new List<Code>());
+            this._mapping[套餐号].Add(code);
             //如果用户不指定，那么可以替换项的默认就是最后一位菜品和数量
             int length = source.Count;
             if (length > 30) throw new ParseTextException(string.Format("套餐明细{0}的换项超过了30!", code));

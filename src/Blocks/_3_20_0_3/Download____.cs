@@ -77,11 +77,11 @@ namespace Migrant.Blocks._3_20_0_3
         {
             Detail detail = new Detail(new Code(key.Code1.Text + key.Code2.Text));
 
-            string index = key.Code1.Text;
-            if(!_mapping.ContainsKey(index))
-                _mapping.Add(index, new List<Detail>());
+            string 套餐号 = key.Code1.Text;
+            if(!_mapping.ContainsKey(套餐号))
+                _mapping.Add(套餐号, new List<Detail>());
 
-            _mapping[index].Add(detail);
+            _mapping[套餐号].Add(detail);
 
             // 如果没有设置缺省选中标志, 则设置很多次, 以最后一次为准!
             int realCount = source.Count;
