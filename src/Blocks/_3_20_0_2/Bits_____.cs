@@ -3,554 +3,190 @@ namespace Migrant.Blocks._3_20_0_2
 	public class Bits套餐明细
 	{
 
-		private Code _编号;
 		[BCDCode(2)]
-		public Code 编号 { get => _编号; set => _编号 = value; }
+		public Code 编号 { get; set; }
 
 
 
-		private Code _换项菜品编号;
 		[BCDCode(4)]
-		public Code 换项菜品编号 { get => _换项菜品编号; set => _换项菜品编号 = value; }
+		public Code 换项菜品编号 { get; set; }
 
-		private decimal _数量;
 		[Decimal(2, 1, 2)]
-		public decimal 数量 { get => _数量; set => _数量 = value; }
+		public decimal 数量 { get; set; }
 
-		private int _换项数量;
 		[Integer(IntegerBtyes._2)]
-		public int 换项数量 { get => _换项数量; set => _换项数量 = value; }
+		public int 换项数量 { get; set; }
 
 
-		private Code _换项菜品编号00;
 		[BCDCode(4)]
-		public Code 换项菜品编号00
-		{
-			get => _换项菜品编号00;
-
-			set => _换项菜品编号00 = value;
-		}
-		private decimal _数量00;
+		public Code 换项菜品编号00 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量00
-		{
-			get => _数量00;
-
-			set => _数量00 = value;
-		}
+		public decimal 数量00 { get; set; }
 
 
-		private Code _换项菜品编号01;
 		[BCDCode(4)]
-		public Code 换项菜品编号01
-		{
-			get => _换项菜品编号01;
-
-			set => _换项菜品编号01 = value;
-		}
-		private decimal _数量01;
+		public Code 换项菜品编号01 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量01
-		{
-			get => _数量01;
-
-			set => _数量01 = value;
-		}
+		public decimal 数量01 { get; set; }
 
 
-		private Code _换项菜品编号02;
 		[BCDCode(4)]
-		public Code 换项菜品编号02
-		{
-			get => _换项菜品编号02;
-
-			set => _换项菜品编号02 = value;
-		}
-		private decimal _数量02;
+		public Code 换项菜品编号02 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量02
-		{
-			get => _数量02;
+		public decimal 数量02 { get; set; }
 
-			set => _数量02 = value;
-		}
-
-		private Code _换项菜品编号03;
 		[BCDCode(4)]
-		public Code 换项菜品编号03
-		{
-			get => _换项菜品编号03;
-
-			set => _换项菜品编号03 = value;
-		}
-		private decimal _数量03;
+		public Code 换项菜品编号03 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量03
-		{
-			get => _数量03;
-
-			set => _数量03 = value;
-		}
+		public decimal 数量03 { get; set; }
 
 
-		private Code _换项菜品编号04;
 		[BCDCode(4)]
-		public Code 换项菜品编号04
-		{
-			get => _换项菜品编号04;
-
-			set => _换项菜品编号04 = value;
-		}
-		private decimal _数量04;
+		public Code 换项菜品编号04 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量04
-		{
-			get => _数量04;
+		public decimal 数量04 { get; set; }
 
-			set => _数量04 = value;
-		}
-
-		private Code _换项菜品编号05;
 		[BCDCode(4)]
-		public Code 换项菜品编号05
-		{
-			get => _换项菜品编号05;
-
-			set => _换项菜品编号05 = value;
-		}
-		private decimal _数量05;
+		public Code 换项菜品编号05 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量05
-		{
-			get => _数量05;
+		public decimal 数量05 { get; set; }
 
-			set => _数量05 = value;
-		}
-
-		private Code _换项菜品编号06;
 		[BCDCode(4)]
-		public Code 换项菜品编号06
-		{
-			get => _换项菜品编号06;
-
-			set => _换项菜品编号06 = value;
-		}
-		private decimal _数量06;
+		public Code 换项菜品编号06 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量06
-		{
-			get => _数量06;
+		public decimal 数量06 { get; set; }
 
-			set => _数量06 = value;
-		}
-
-		private Code _换项菜品编号07;
 		[BCDCode(4)]
-		public Code 换项菜品编号07
-		{
-			get => _换项菜品编号07;
-
-			set => _换项菜品编号07 = value;
-		}
-		private decimal _数量07;
+		public Code 换项菜品编号07 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量07
-		{
-			get => _数量07;
+		public decimal 数量07 { get; set; }
 
-			set => _数量07 = value;
-		}
-
-		private Code _换项菜品编号08;
 		[BCDCode(4)]
-		public Code 换项菜品编号08
-		{
-			get => _换项菜品编号08;
-
-			set => _换项菜品编号08 = value;
-		}
-		private decimal _数量08;
+		public Code 换项菜品编号08 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量08
-		{
-			get => _数量08;
+		public decimal 数量08 { get; set; }
 
-			set => _数量08 = value;
-		}
-
-		private Code _换项菜品编号09;
 		[BCDCode(4)]
-		public Code 换项菜品编号09
-		{
-			get => _换项菜品编号09;
-
-			set => _换项菜品编号09 = value;
-		}
-		private decimal _数量09;
+		public Code 换项菜品编号09 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量09
-		{
-			get => _数量09;
+		public decimal 数量09 { get; set; }
 
-			set => _数量09 = value;
-		}
-
-		private Code _换项菜品编号10;
 		[BCDCode(4)]
-		public Code 换项菜品编号10
-		{
-			get => _换项菜品编号10;
-
-			set => _换项菜品编号10 = value;
-		}
-		private decimal _数量10;
+		public Code 换项菜品编号10 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量10
-		{
-			get => _数量10;
+		public decimal 数量10 { get; set; }
 
-			set => _数量10 = value;
-		}
-
-		private Code _换项菜品编号11;
 		[BCDCode(4)]
-		public Code 换项菜品编号11
-		{
-			get => _换项菜品编号11;
-
-			set => _换项菜品编号11 = value;
-		}
-		private decimal _数量11;
+		public Code 换项菜品编号11 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量11
-		{
-			get => _数量11;
+		public decimal 数量11 { get; set; }
 
-			set => _数量11 = value;
-		}
-
-		private Code _换项菜品编号12;
 		[BCDCode(4)]
-		public Code 换项菜品编号12
-		{
-			get => _换项菜品编号12;
-
-			set => _换项菜品编号12 = value;
-		}
-		private decimal _数量12;
+		public Code 换项菜品编号12 { get; set; }
 		[Decimal(2, 1, 2)]
-		public decimal 数量12
-		{
-			get => _数量12;
+		public decimal 数量12 { get; set; }
 
-			set => _数量12 = value;
-		}
-
-		private Code _换项菜品编号13;
 		[BCDCode(4)]
-		public Code 换项菜品编号13
-		{
-			get => _换项菜品编号13;
+		public Code 换项菜品编号13 { get; set; }
 
-			set => _换项菜品编号13 = value;
-		}
-
-		private decimal _数量13;
 		[Decimal(2, 1, 2)]
-		public decimal 数量13
-		{
-			get => _数量13;
+		public decimal 数量13 { get; set; }
 
-			set => _数量13 = value;
-		}
-
-		private Code _换项菜品编号14;
 		[BCDCode(4)]
-		public Code 换项菜品编号14
-		{
-			get => _换项菜品编号14;
+		public Code 换项菜品编号14 { get; set; }
 
-			set => _换项菜品编号14 = value;
-		}
-
-		private decimal _数量14;
 		[Decimal(2, 1, 2)]
-		public decimal 数量14
-		{
-			get => _数量14;
+		public decimal 数量14 { get; set; }
 
-			set => _数量14 = value;
-		}
-
-		private Code _换项菜品编号15;
 		[BCDCode(4)]
-		public Code 换项菜品编号15
-		{
-			get => _换项菜品编号15;
+		public Code 换项菜品编号15 { get; set; }
 
-			set => _换项菜品编号15 = value;
-		}
-
-		private decimal _数量15;
 		[Decimal(2, 1, 2)]
-		public decimal 数量15
-		{
-			get => _数量15;
+		public decimal 数量15 { get; set; }
 
-			set => _数量15 = value;
-		}
-
-		private Code _换项菜品编号16;
 		[BCDCode(4)]
-		public Code 换项菜品编号16
-		{
-			get => _换项菜品编号16;
+		public Code 换项菜品编号16 { get; set; }
 
-			set => _换项菜品编号16 = value;
-		}
-
-		private decimal _数量16;
 		[Decimal(2, 1, 2)]
-		public decimal 数量16
-		{
-			get => _数量16;
+		public decimal 数量16 { get; set; }
 
-			set => _数量16 = value;
-		}
-
-		private Code _换项菜品编号17;
 		[BCDCode(4)]
-		public Code 换项菜品编号17
-		{
-			get => _换项菜品编号17;
+		public Code 换项菜品编号17 { get; set; }
 
-			set => _换项菜品编号17 = value;
-		}
-
-		private decimal _数量17;
 		[Decimal(2, 1, 2)]
-		public decimal 数量17
-		{
-			get => _数量17;
+		public decimal 数量17 { get; set; }
 
-			set => _数量17 = value;
-		}
-
-		private Code _换项菜品编号18;
 		[BCDCode(4)]
-		public Code 换项菜品编号18
-		{
-			get => _换项菜品编号18;
+		public Code 换项菜品编号18 { get; set; }
 
-			set => _换项菜品编号18 = value;
-		}
-
-		private decimal _数量18;
 		[Decimal(2, 1, 2)]
-		public decimal 数量18
-		{
-			get => _数量18;
+		public decimal 数量18 { get; set; }
 
-			set => _数量18 = value;
-		}
-
-		private Code _换项菜品编号19;
 		[BCDCode(4)]
-		public Code 换项菜品编号19
-		{
-			get => _换项菜品编号19;
+		public Code 换项菜品编号19 { get; set; }
 
-			set => _换项菜品编号19 = value;
-		}
-
-		private decimal _数量19;
 		[Decimal(2, 1, 2)]
-		public decimal 数量19
-		{
-			get => _数量19;
-
-			set => _数量19 = value;
-		}
+		public decimal 数量19 { get; set; }
 
 
-		private Code _换项菜品编号20;
 		[BCDCode(4)]
-		public Code 换项菜品编号20
-		{
-			get => _换项菜品编号20;
+		public Code 换项菜品编号20 { get; set; }
 
-			set => _换项菜品编号20 = value;
-		}
-
-		private decimal _数量20;
 		[Decimal(2, 1, 2)]
-		public decimal 数量20
-		{
-			get => _数量20;
+		public decimal 数量20 { get; set; }
 
-			set => _数量20 = value;
-		}
-
-		private Code _换项菜品编号21;
 		[BCDCode(4)]
-		public Code 换项菜品编号21
-		{
-			get => _换项菜品编号21;
+		public Code 换项菜品编号21 { get; set; }
 
-			set => _换项菜品编号21 = value;
-		}
-
-		private decimal _数量21;
 		[Decimal(2, 1, 2)]
-		public decimal 数量21
-		{
-			get => _数量21;
+		public decimal 数量21 { get; set; }
 
-			set => _数量21 = value;
-		}
-
-		private Code _换项菜品编号22;
 		[BCDCode(4)]
-		public Code 换项菜品编号22
-		{
-			get => _换项菜品编号22;
+		public Code 换项菜品编号22 { get; set; }
 
-			set => _换项菜品编号22 = value;
-		}
-
-		private decimal _数量22;
 		[Decimal(2, 1, 2)]
-		public decimal 数量22
-		{
-			get => _数量22;
+		public decimal 数量22 { get; set; }
 
-			set => _数量22 = value;
-		}
-
-		private Code _换项菜品编号23;
 		[BCDCode(4)]
-		public Code 换项菜品编号23
-		{
-			get => _换项菜品编号23;
+		public Code 换项菜品编号23 { get; set; }
 
-			set => _换项菜品编号23 = value;
-		}
-
-		private decimal _数量23;
 		[Decimal(2, 1, 2)]
-		public decimal 数量23
-		{
-			get => _数量23;
+		public decimal 数量23 { get; set; }
 
-			set => _数量23 = value;
-		}
-
-		private Code _换项菜品编号24;
 		[BCDCode(4)]
-		public Code 换项菜品编号24
-		{
-			get => _换项菜品编号24;
+		public Code 换项菜品编号24 { get; set; }
 
-			set => _换项菜品编号24 = value;
-		}
-
-		private decimal _数量24;
 		[Decimal(2, 1, 2)]
-		public decimal 数量24
-		{
-			get => _数量24;
+		public decimal 数量24 { get; set; }
 
-			set => _数量24 = value;
-		}
-
-		private Code _换项菜品编号25;
 		[BCDCode(4)]
-		public Code 换项菜品编号25
-		{
-			get => _换项菜品编号25;
+		public Code 换项菜品编号25 { get; set; }
 
-			set => _换项菜品编号25 = value;
-		}
-
-		private decimal _数量25;
 		[Decimal(2, 1, 2)]
-		public decimal 数量25
-		{
-			get => _数量25;
+		public decimal 数量25 { get; set; }
 
-			set => _数量25 = value;
-		}
-
-		private Code _换项菜品编号26;
 		[BCDCode(4)]
-		public Code 换项菜品编号26
-		{
-			get => _换项菜品编号26;
+		public Code 换项菜品编号26 { get; set; }
 
-			set => _换项菜品编号26 = value;
-		}
-
-		private decimal _数量26;
 		[Decimal(2, 1, 2)]
-		public decimal 数量26
-		{
-			get => _数量26;
+		public decimal 数量26 { get; set; }
 
-			set => _数量26 = value;
-		}
-
-		private Code _换项菜品编号27;
 		[BCDCode(4)]
-		public Code 换项菜品编号27
-		{
-			get => _换项菜品编号27;
+		public Code 换项菜品编号27 { get; set; }
 
-			set => _换项菜品编号27 = value;
-		}
-
-		private decimal _数量27;
 		[Decimal(2, 1, 2)]
-		public decimal 数量27
-		{
-			get => _数量27;
+		public decimal 数量27 { get; set; }
 
-			set => _数量27 = value;
-		}
-
-		private Code _换项菜品编号28;
 		[BCDCode(4)]
-		public Code 换项菜品编号28
-		{
-			get => _换项菜品编号28;
+		public Code 换项菜品编号28 { get; set; }
 
-			set => _换项菜品编号28 = value;
-		}
-
-		private decimal _数量28;
 		[Decimal(2, 1, 2)]
-		public decimal 数量28
-		{
-			get => _数量28;
+		public decimal 数量28 { get; set; }
 
-			set => _数量28 = value;
-		}
-
-		private Code _换项菜品编号29;
 		[BCDCode(4)]
-		public Code 换项菜品编号29
-		{
-			get => _换项菜品编号29;
+		public Code 换项菜品编号29 { get; set; }
 
-			set => _换项菜品编号29 = value;
-		}
-
-		private decimal _数量29;
 		[Decimal(2, 1, 2)]
-		public decimal 数量29
-		{
-			get => _数量29;
-
-			set => _数量29 = value;
-		}
+		public decimal 数量29 { get; set; }
 	}
 }
