@@ -54,7 +54,7 @@ namespace Migrant.Blocks._7_0
         static readonly Code _EmptyCode = new Code(string.Empty);
         protected override Bits套餐明细 Convert(CodePair key, List<Text套餐明细> source)
         {
-            Code code = code = new Code(key.Code1.Text + key.Code2.Text);
+            Code code = new Code(key.Code1.Text + key.Code2.Text);
             string str = key.Code1.Text;
             if (!_mapping.ContainsKey(str))
                 _mapping.Add(str, new List<Code>());
