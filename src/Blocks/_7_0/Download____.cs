@@ -138,8 +138,8 @@ namespace Migrant.Blocks._7_0
             foreach (var item in _mapping.Keys)
                 sb.Append(item + "/");
             sb.AppendLine("Text~");
-            foreach (Text套餐明细 bits in _source)
-                sb.Append(bits + "/");
+            foreach (Text套餐明细 text in _source)
+                sb.Append(text + "/");
             foreach (var item in bitss套餐)
             {
                 string str = item.GetTrueCode().Text;
