@@ -11,22 +11,22 @@ namespace Migrant.Blocks._7_2_0_1
         {
             if (source.单价 > _jiage999999_99) throw new ParseTextException("菜品的价格不能大于999999.99!");
             var items = new Bits2Bytes编号[15];
-            var no = 0;
-            no = AddCode(source.做法编号1.Text, no, items);
-            no = AddCode(source.做法编号2.Text, no, items);
-            no = AddCode(source.做法编号3.Text, no, items);
-            no = AddCode(source.做法编号4.Text, no, items);
-            no = AddCode(source.做法编号5.Text, no, items);
-            no = AddCode(source.做法编号6.Text, no, items);
-            no = AddCode(source.做法编号7.Text, no, items);
-            no = AddCode(source.做法编号8.Text, no, items);
-            no = AddCode(source.做法编号9.Text, no, items);
-            no = AddCode(source.做法编号10.Text, no, items);
-            no = AddCode(source.做法编号11.Text, no, items);
-            no = AddCode(source.做法编号12.Text, no, items);
-            no = AddCode(source.做法编号13.Text, no, items);
-            no = AddCode(source.做法编号14.Text, no, items);
-            no = AddCode(source.做法编号15.Text, no, items);
+            var count = 0;
+            count = AddCode(source.做法编号1.Text, count, items);
+            count = AddCode(source.做法编号2.Text, count, items);
+            count = AddCode(source.做法编号3.Text, count, items);
+            count = AddCode(source.做法编号4.Text, count, items);
+            count = AddCode(source.做法编号5.Text, count, items);
+            count = AddCode(source.做法编号6.Text, count, items);
+            count = AddCode(source.做法编号7.Text, count, items);
+            count = AddCode(source.做法编号8.Text, count, items);
+            count = AddCode(source.做法编号9.Text, count, items);
+            count = AddCode(source.做法编号10.Text, count, items);
+            count = AddCode(source.做法编号11.Text, count, items);
+            count = AddCode(source.做法编号12.Text, count, items);
+            count = AddCode(source.做法编号13.Text, count, items);
+            count = AddCode(source.做法编号14.Text, count, items);
+            count = AddCode(source.做法编号15.Text, count, items);
             return new Bits菜品
             {
                 编号 = source.编号,
@@ -36,7 +36,7 @@ namespace Migrant.Blocks._7_2_0_1
                 单位 = source.单位,
                 重量单位 = source.辅助单位,
                 菜品标记 = source.Get菜品标记(),
-                做法数量 = (byte) no,
+                做法数量 = (byte) count,
                 做法 = items,
                 助记码 = source.助记码
             };
