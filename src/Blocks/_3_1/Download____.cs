@@ -6,7 +6,7 @@ namespace Migrant.Blocks._3_1
 {
     public class Download套餐明细 : DownloadItemMany2One<Bits套餐明细, Text套餐明细, CodePair>, IDownloadItemTwice
     {
-        private static readonly decimal _Jiage255_99 = 255.99M;
+        private static readonly decimal 套餐明细数量上限 = 255.99M;
 
         private static readonly Code _Empty = new Code(string.Empty);
 
@@ -31,7 +31,7 @@ namespace Migrant.Blocks._3_1
         private static decimal GetDecimal(int index, IList<Text套餐明细> source)
         {
             decimal returnValue = source[index].数量;
-            if (returnValue > _Jiage255_99)
+            if (returnValue > 套餐明细数量上限)
                 throw new ParseTextException("套餐明细的数量不能大于255.99!");
             return returnValue;
         }
@@ -41,7 +41,7 @@ namespace Migrant.Blocks._3_1
             if (count > index)
             {
                 decimal returnValue = source[index].数量;
-                if (returnValue > _Jiage255_99)
+                if (returnValue > 套餐明细数量上限)
                     throw new ParseTextException("套餐明细的数量不能大于255.99!");
                 return returnValue;
             }
