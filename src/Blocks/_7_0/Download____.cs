@@ -29,11 +29,11 @@ namespace Migrant.Blocks._7_0
             return new CodePair {Code1 = text.套餐号, Code2 = text.套餐菜组号};
         }
 
-        static readonly decimal _Jiage255_99 = 255.99m;
+        static readonly decimal 套餐明细数量上限 = 255.99m;
         static decimal GetDecimal(int index, IList<Text套餐明细> source)
         {
             decimal result = source[index].数量;
-            if (result > _Jiage255_99)
+            if (result > 套餐明细数量上限)
                 throw new ParseTextException("套餐明细的数量不能大于255.99!");
             return result;
         }
@@ -43,7 +43,7 @@ namespace Migrant.Blocks._7_0
             if (count > index)
             {
                 decimal result = source[index].数量;
-                if (result > _Jiage255_99)
+                if (result > 套餐明细数量上限)
                     throw new ParseTextException("套餐明细的数量不能大于255.99!");
                 return result;
             }
@@ -55,10 +55,10 @@ namespace Migrant.Blocks._7_0
         protected override Bits套餐明细 Convert(CodePair key, List<Text套餐明细> source)
         {
             Code code = new Code(key.Code1.Text + key.Code2.Text);
-            string str = key.Code1.Text;
-            if (!_mapping.ContainsKey(str))
-                _mapping.Add(str, new List<Code>());
-            _mapping[str].Add(code);
+            string 套餐号 = key.Code1.Text;
+            if (!_mapping.ContainsKey(套餐号))
+                _mapping.Add(套餐号, new List<Code>());
+            _mapping[套餐号].Add(code);
             int count = source.Count;
             if (count > 20)
                 throw new ParseTextException(string.Format("套餐明细{0}的换项超过了20!", code));
