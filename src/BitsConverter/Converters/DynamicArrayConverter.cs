@@ -19,7 +19,7 @@ namespace Migrant.BitsConverter.Converters
             if (number > _maxNumber || number < _minNumber)
                 throw new ConvertBytesException(string.Format("数组的长度{0}不在[{1},{2}]范围内", number, _minNumber,
                                                               _maxNumber));
-            return new StaticArrayConverter(ItemConverter.Type, number) {X = true};
+            return new StaticArrayConverter(ItemConverter.Type, number) {FromDynamicArray = true};
         }
 
         public override int ConvertObject2Bits(object value, int startIndex, byte[] request)

@@ -19,7 +19,7 @@ namespace Migrant.BitsConverter.Converters
         /// <summary>
         /// 由动态数组的项数生成。
         /// </summary>
-        public bool X { get; set; }
+        public bool FromDynamicArray { get; set; }
 
         public override object ConvertBits2Object(int startIndex, byte[] request)
         {
