@@ -48,28 +48,28 @@ namespace Migrant.BitsConverter.Converters
         public static void To( string value, int startIndex, int length, byte[] data ) 
         {
             BCD.Fill( startIndex, length, data ) ;
-            int pCount = value.Length ;
-            if( pCount == 0 )
+            int digitCount = value.Length ;
+            if( digitCount == 0 )
                 return ;
-            if( pCount > length * 2 )
-                throw new ConvertBytesException( string.Format( "数字{0}的位数{1}超过了{2}!", value, pCount, length * 2 ) ) ;
-            for( int i = 0 ; i < pCount ; i++ ) 
+            if( digitCount > length * 2 )
+                throw new ConvertBytesException( string.Format( "数字{0}的位数{1}超过了{2}!", value, digitCount, length * 2 ) ) ;
+            for( int i = 0 ; i < digitCount ; i++ ) 
             {
-                char temp = value[i] ;
-                if( !_Mapping.ContainsKey( temp ) )
-                    throw new FormatException( string.Format( "不能将文本{0}中的字符{1}转换为BCD码?", value, temp ) ) ;
-                byte sTemp = _Mapping[temp] ;
+                char digit = value[i] ;
+                if( !_Mapping.ContainsKey( digit ) )
+                    throw new FormatException( string.Format( "不能将文本{0}中的字符{1}转换为BCD码?", value, digit ) ) ;
+                byte nibble = _Mapping[digit] ;
 
-                var x = i / 2 ;
-                byte sc = data[startIndex + x] ;
+                var offset = i / 2 ;
+                byte current = data[startIndex + offset] ;
 
                 if( i % 2 == 0 ) 
                 {
-                    data[startIndex + x] = (byte)( ( sTemp << 4 ) | ( 0x0F & sc ) ) ;
+                    data[startIndex + offset] = (byte)( ( nibble << 4 ) | ( 0x0F & current ) ) ;
                 }
                 else 
                 {
-                    data[startIndex + x] = (byte)( sTemp | ( 0xF0 & sc ) ) ;
+                    data[startIndex + offset] = (byte)( nibble | ( 0xF0 & current ) ) ;
                 }
             }
         }
