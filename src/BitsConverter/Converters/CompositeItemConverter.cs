@@ -122,9 +122,9 @@ namespace Migrant.BitsConverter.Converters
 
                 var pv = p.GetValue(value, null);
 
-                var cLenght = c.ConvertObject2Bits(pv, startIndex, request);
-                startIndex += cLenght;
-                resultLength += cLenght;
+                var cLength = c.ConvertObject2Bits(pv, startIndex, request);
+                startIndex += cLength;
+                resultLength += cLength;
             }
 
             return resultLength;

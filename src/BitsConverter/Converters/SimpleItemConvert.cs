@@ -91,13 +91,13 @@ namespace Migrant.BitsConverter.Converters
         /// <returns></returns>
         public override decimal Bits2Object(int startIndex, Byte[] data)
         {
-            int ingeger = IntegerConverter.From(startIndex, _integerLength, data);
+            int integer = IntegerConverter.From(startIndex, _integerLength, data);
             int decimals = IntegerConverter.From(_integerLength + startIndex, _decimalLength, data);
 
             if (decimals > _upperlimitDecimalValue - 1)
                 throw new ConvertBytesException(string.Format("小数部分不能大于{0}", _upperlimitDecimalValue - 1));
 
-            return ingeger + (decimal)decimals / _upperlimitDecimalValue;
+            return integer + (decimal)decimals / _upperlimitDecimalValue;
         }
 
         /// <summary>
