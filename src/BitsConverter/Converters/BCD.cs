@@ -46,11 +46,11 @@ namespace Migrant.BitsConverter.Converters
             return IsSimpleBCD(data[startIndex]);
         }
 
-        public static bool IsSimpleBCD(int btye)
+        public static bool IsSimpleBCD(int @byte)
         {
-            var left = btye >> 4;
-            var p2 = left & 0x0f;
-            return p2 <= 10;
+            var left = @byte >> 4;
+            var p1 = left & 0x0f;
+            return p1 <= 10;
         }
 
         public static bool IsBCD(int startIndex, int length, byte[] data)
