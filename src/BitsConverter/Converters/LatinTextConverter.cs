@@ -6,12 +6,12 @@ namespace Migrant.BitsConverter.Converters
         { }
         public override LatinText Bits2Object(int index, byte[] data)
         {           
-            return (LatinText)GB2312Converter.From(index, Length, data);           
+            return GB2312Converter.From(index, Length, data);           
         }
 
         public override void Object2Bits(LatinText value, int index, byte[] data)
         {
-            GB2312Converter.To((string)(Text)value, index, Length, data);
+            GB2312Converter.To((string)value, index, Length, data);
         }
     }
 }
