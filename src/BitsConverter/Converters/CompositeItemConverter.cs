@@ -89,9 +89,8 @@ namespace Migrant.BitsConverter.Converters
                         c = value as IBits2ObjectConvert;
                     }
                     while (c != null);
-                    var v = value;
 
-                    p.SetValue(result, v, null);
+                    p.SetValue(result, value, null);
                 }
                 catch (Exception e)
                 {

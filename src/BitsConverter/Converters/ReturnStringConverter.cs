@@ -27,8 +27,7 @@ namespace Migrant.BitsConverter.Converters
             if (value == null)
                 return 0;
 
-            string original = value;
-            return Constants.DefaultEncoding.GetByteCount(original);
+            return Constants.DefaultEncoding.GetByteCount(value);
         }
 
         public static int ConvertObject2BitsOfText(string value, int startIndex, byte[] request)
@@ -36,8 +35,7 @@ namespace Migrant.BitsConverter.Converters
             if (value == null)
                 return 0;
 
-            string original = value;
-            return Constants.DefaultEncoding.GetBytes(original, 0, original.Length, request, startIndex);
+            return Constants.DefaultEncoding.GetBytes(value, 0, value.Length, request, startIndex);
         }
     }
 }
