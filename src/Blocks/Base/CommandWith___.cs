@@ -16,8 +16,8 @@ namespace Migrant.Blocks.Base {
 
                 public ReturnValueBitsT Content { get; private set; }
 
-                public void Set(Code 流水号, ReturnValueBitsT hint) {
-                    Content = hint;
+                public void Set(Code 流水号, ReturnValueBitsT content) {
+                    Content = content;
                     _code = 流水号;
                     _time = System.DateTime.Now;
                 }
