@@ -8,12 +8,12 @@ namespace Migrant.Blocks.Base {
 
         protected override void Begin(ParametersBitsT parameter, TextWriter writer) {
             ParametersTextT header = Convert(parameter);
-            Code 流水号Text = Get流水号(parameter);
+            Code 流水号 = Get流水号(parameter);
             ParametersItemBitsT[] items = GetItems(parameter) ?? _EmptyItems;
             ParametersItemTextT[] detailText = new ParametersItemTextT[items.Length];
 
             for (int i = 0; i < items.Length; i++)
-                detailText[i] = Convert(parameter, items[i], new Code($"{流水号Text.Text}{(i + 1).ToString().PadLeft(2, '0')}"));
+                detailText[i] = Convert(parameter, items[i], new Code($"{流水号.Text}{(i + 1).ToString().PadLeft(2, '0')}"));
 
             Parser<ParametersTextT>.Free.Write(writer, new[] { header });
             Parser<ParametersItemTextT>.Free.Write(writer, detailText);
