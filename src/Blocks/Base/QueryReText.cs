@@ -61,11 +61,11 @@ namespace Migrant.Blocks.Base
             int index = 0;
             for(int i=0;i<sendCount;i++)
             {
-                var text1=pages[baseNumber + i];
+                var page=pages[baseNumber + i];
 
                 indexlist[i] = new QueryResultItem() { Index = index };
-                text.Append(text1.Content);
-                index += text1.Length;
+                text.Append(page.Content);
+                index += page.Length;
             }
             return new QueryResult
             {
