@@ -5,7 +5,7 @@ namespace Migrant.Blocks.Base
     {
         protected override BitsConverter.Converters.DateTimeAndHint GetResult(System.IO.TextReader reader)
         {
-            return new BitsConverter.Converters.DateTimeAndHint(CommandParser<ParametersBitsT, ParametersTextT, BitsConverter.Converters.DateTimeAndHint>.GetAll(reader));
+            return new BitsConverter.Converters.DateTimeAndHint(GetAll(reader));
         }
     }
 }

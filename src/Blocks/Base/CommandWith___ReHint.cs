@@ -10,7 +10,7 @@ namespace Migrant.Blocks.Base
     {
         protected override string GetResult(TextReader reader)
         {
-            return CommandParser<ParametersBitsT, ParametersTextT, string>.GetAll(reader);
+            return GetAll(reader);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Migrant.Blocks.Base
 
         protected override IEnumerable<TextSegment> GetResult(TextReader reader)
         {
-            return _spliter.Split(_lineNumber, _lineLength, CommandParser<ParametersBitsT, ParametersTextT, QueryResult>.GetAll(reader));
+            return _spliter.Split(_lineNumber, _lineLength, GetAll(reader));
         }
 
         
