@@ -76,7 +76,7 @@ namespace Migrant.Blocks.Base {
 
         protected override int Check(int baseNumber) {
             if (baseNumber < 1 || baseNumber > 1000)
-                throw new RespondErrorException($"查询基数必须在[{1},{1000}]之间,不能为{baseNumber}!");
+                throw new RespondErrorException($"查询基数必须在[1,1000]之间,不能为{baseNumber}!");
 
             return baseNumber - 1;
         }
