@@ -195,14 +195,14 @@ namespace Migrant
                 var meta = _metas[i];
                 var length = i == _metas.Length - 1 ? textLength - index : meta.Length;
                 var tp = Constants.DefaultEncoding.GetString(buffer, index, length);
-                FormProperty(meta, value, text, tp, length);
+                FromProperty(meta, value, text, tp, length);
                 index += meta.Length + _separator.Length;
             }
 
             return value;
         }
 
-        private static void FormProperty(Meta meta, T value, string text, string fieldText, int textLength)
+        private static void FromProperty(Meta meta, T value, string text, string fieldText, int textLength)
         {
             try
             {
