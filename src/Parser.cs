@@ -194,19 +194,19 @@ namespace Migrant
             {
                 var meta = _metas[i];
                 var length = i == _metas.Length - 1 ? textLength - index : meta.Length;
-                var tp = Constants.DefaultEncoding.GetString(buffer, index, length);
-                FromProperty(meta, value, text, tp, length);
+                var fieldText = Constants.DefaultEncoding.GetString(buffer, index, length);
+                FromProperty(meta, value, text, fieldText, length);
                 index += meta.Length + _separator.Length;
             }
 
             return value;
         }
 
-        private static void FromProperty(Meta meta, T value, string text, string fieldText, int textLength)
+        private static void FromProperty(Meta meta, T value, string text, string fieldText, int length)
         {
             try
             {
-                var v = meta.Converter.From(fieldText, textLength);
+                var v = meta.Converter.From(fieldText, length);
                 meta.Property.SetValue(value, v, null);
             }
             catch (Exception e)
@@ -280,15 +280,15 @@ namespace Migrant
         /// <summary>
         /// 直接调用base。
         /// </summary>
-        internal ParseText2ObjeceException(string text, string filedText, PropertyInfo property, string message)
-            : base(string.Format("将文本\"{0}\"中字符串\"{1}\"解析成属性{2}.{3}时发生错误:{4}", text, filedText, property.DeclaringType.Name, property.Name, message))
+        internal ParseText2ObjeceException(string text, string fieldText, PropertyInfo property, string message)
+            : base(string.Format("将文本\"{0}\"中字符串\"{1}\"解析成属性{2}.{3}时发生错误:{4}", text, fieldText, property.DeclaringType.Name, property.Name, message))
         { }
 
         /// <summary>
         /// 直接调用base。
         /// </summary>
-        internal ParseText2ObjeceException(string text, string filedText, PropertyInfo property, string message, Exception exception)
-            : base(string.Format("将文本\"{0}\"中字符串\"{1}\"解析成属性{2}.{3}时发生错误:{4}", text, filedText, property.DeclaringType.Name, property.Name, message), exception)
+        internal ParseText2ObjeceException(string text, string fieldText, PropertyInfo property, string message, Exception exception)
+            : base(string.Format("将文本\"{0}\"中字符串\"{1}\"解析成属性{2}.{3}时发生错误:{4}", text, fieldText, property.DeclaringType.Name, property.Name, message), exception)
         { }
     }
 }
