@@ -22,41 +22,17 @@ namespace Migrant
             /// <summary>
             /// 转换器
             /// </summary>
-            private IPropertyConverter _Converter;
-            /// <summary>
-            /// 转换器
-            /// </summary>
-            public IPropertyConverter Converter
-            {
-                get { return _Converter; }
-                private set { _Converter = value; }
-            }
+            public IPropertyConverter Converter { get; private set; }
 
             /// <summary>
             /// 属性
             /// </summary>
-            private PropertyInfo _Property;
-            /// <summary>
-            /// 属性
-            /// </summary>
-            public PropertyInfo Property
-            {
-                get { return _Property; }
-                private set { _Property = value; }
-            }
+            public PropertyInfo Property { get; private set; }
 
             /// <summary>
             /// 字符数
             /// </summary>
-            private int _Length;
-            /// <summary>
-            /// 字符数
-            /// </summary>
-            public int Length
-            {
-                get { return _Length; }
-                private set { _Length = value; }
-            }
+            public int Length { get; private set; }
             /// <summary>
             /// 构造。
             /// </summary>
