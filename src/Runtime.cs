@@ -14,10 +14,10 @@ namespace Migrant
 
         public static IEnumerable<AccessorMeta> GetAccessorMetas(StringBuilder builder, RuntimeData data)
         {
-            List<long> endList = new List<long>();
-            List<long> maxOrMinList = new List<long>();
-            List<long> accessorList = new List<long>();
-            List<long> availableList = new List<long>();
+            List<long> duplicateList = new List<long>();
+            List<long> outOfRangeList = new List<long>();
+            List<long> missingList = new List<long>();
+            List<long> unavailableList = new List<long>();
             Dictionary<long, AccessorMeta> accessors = new Dictionary<long, AccessorMeta>();
 
             foreach (var e in data.接收器s)
@@ -35,15 +35,15 @@ namespace Migrant
 
                 if (number < 1 || number > 8)
                 {
-                    if (!maxOrMinList.Contains(number))
-                        maxOrMinList.Add(number);
+                    if (!outOfRangeList.Contains(number))
+                        outOfRangeList.Add(number);
                     continue;
                 }
 
                 if (accessors.ContainsKey(number))
                 {
-                    if (!endList.Contains(number))
-                        endList.Add(number);
+                    if (!duplicateList.Contains(number))
+                        duplicateList.Add(number);
                     continue;
                 }
 
@@ -96,37 +96,37 @@ namespace Migrant
 
                 if (number < 1 || number > 8)
                 {
-                    if (!maxOrMinList.Contains(number))
-                        maxOrMinList.Add(number);
+                    if (!outOfRangeList.Contains(number))
+                        outOfRangeList.Add(number);
                     continue;
                 }
 
                 if (!accessors.ContainsKey(number))
                 {
-                    if (!accessorList.Contains(number))
-                        accessorList.Add(number);
+                    if (!missingList.Contains(number))
+                        missingList.Add(number);
                     continue;
                 }
 
                 accessors[number].Codes4PDA.Add(Convert.ToByte(e.编号.Text));
             }
 
-            foreach (long number in maxOrMinList)
+            foreach (long number in outOfRangeList)
             {
                 builder.AppendLine(string.Format("接收器编号必须在 1~8 之间,实际为{0}!", number));
             }
 
-            foreach (long number in endList)
+            foreach (long number in duplicateList)
             {
                 builder.AppendLine(string.Format("已经存在编号为{0}的接收器!", number));
             }
 
-            foreach (long number in accessorList)
+            foreach (long number in missingList)
             {
                 builder.AppendLine(string.Format("不存在编号为{0}的接收器!", number));
             }
 
-            foreach (long number in availableList)
+            foreach (long number in unavailableList)
             {
                 builder.AppendLine(string.Format("无法启动编号为{0}的接收器!", number));
             }
