@@ -7,7 +7,7 @@ namespace Migrant
     public class TreeProcess
     {
         readonly TreeView _tree;
-        TreeNode _root数据项, _root点菜机;
+        TreeNode _root数据项, _root接收器;
         readonly Action _actionAfterCheck;
         int _total;
         IDownloadMonitor _monitor;
@@ -25,7 +25,7 @@ namespace Migrant
         {
             _monitor = monitor;
             _root数据项 = TreeTools.AddRoot(_tree, "node数据项", "数据项", 10);
-            _root点菜机 = TreeTools.AddRoot(_tree, "node接收器", "接收器", 5);
+            _root接收器 = TreeTools.AddRoot(_tree, "node接收器", "接收器", 5);
             TreeNode node;
 
             foreach (var item in items)
@@ -39,7 +39,7 @@ namespace Migrant
 
             foreach (var accessor in accessors)
             {
-                node = TreeTools.AddNode(_root点菜机, accessor.ToString(), accessor.ToString(), 5,5);
+                node = TreeTools.AddNode(_root接收器, accessor.ToString(), accessor.ToString(), 5,5);
                 node.Tag = accessor;
                 node.Checked = accessor.InAccessing;
 
@@ -67,7 +67,7 @@ namespace Migrant
             IAccessing accessing;
             PDA pda;
 
-            foreach (TreeNode nodeCom in _root点菜机.Nodes)
+            foreach (TreeNode nodeCom in _root接收器.Nodes)
             {
                 accessing = nodeCom.Tag as IAccessing;
 
@@ -96,7 +96,7 @@ namespace Migrant
            
             IAccessing accessing;
 
-            foreach (TreeNode nodeCom in _root点菜机.Nodes)
+            foreach (TreeNode nodeCom in _root接收器.Nodes)
             {
                 accessing = nodeCom.Tag as IAccessing;
 
