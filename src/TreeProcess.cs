@@ -88,7 +88,7 @@ namespace Migrant
 
         }
 
-        void OnProcessing(int com, string portName, string porpertytName, int complete, byte[] codes)
+        void OnProcessing(int com, string portName, string propertyName, int complete, byte[] codes)
         {
             if (codes == null)
                 return;

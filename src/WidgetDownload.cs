@@ -307,14 +307,14 @@ namespace Migrant
             Log(string.Format("{0}/{1}完成下载!", com, portName));
         }
 
-        private void OnBeginDownloadItem(int com, string portName, string porpertytName)
+        private void OnBeginDownloadItem(int com, string portName, string propertyName)
         {
-            Log(string.Format("{0}/{1}开始下载:{2}!", com, portName, porpertytName));
+            Log(string.Format("{0}/{1}开始下载:{2}!", com, portName, propertyName));
         }
 
-        private void OnEndDownloadItem(int com, string portName, string porpertytName)
+        private void OnEndDownloadItem(int com, string portName, string propertyName)
         {
-            Log(string.Format("{0}/{1}完成下载:{2}!", com, portName, porpertytName));
+            Log(string.Format("{0}/{1}完成下载:{2}!", com, portName, propertyName));
         }
 
         private void Log(string text)
@@ -323,17 +323,17 @@ namespace Migrant
             text_UpLog.AppendText("\r\n");
         }
 
-        private void OnProcessing(int com, string portName, string porpertytName, int complete, byte[] codes)
+        private void OnProcessing(int com, string portName, string propertyName, int complete, byte[] codes)
         {
             progress.Value = complete;
         }
 
-        private void OnError(int com, string portName, string porpertytName, Exception error)
+        private void OnError(int com, string portName, string propertyName, Exception error)
         {
             Log(error.Message);
         }
 
-        private void OnError4Porperty(string porpertytName, Exception error)
+        private void OnError4Porperty(string propertyName, Exception error)
         {
             Log(error.Message);
         }
