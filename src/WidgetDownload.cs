@@ -243,15 +243,15 @@ namespace Migrant
 
         public int GetCount()
         {
-            int tablets = 0;
+            int count = 0;
             foreach (IAccessing accessor in _task.Accessors)
             {
                 if (accessor.InAccessing)
                 {
-                    tablets++;
+                    count++;
                 }
             }
-            return tablets;
+            return count;
         }
 
         private void OnBegin()
