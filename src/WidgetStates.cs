@@ -34,10 +34,10 @@ namespace Migrant
             foreach (IAccessing accessor in accessors)
             {
                 _eventInterceptors.Add(new StatesEventInterceptor(accessor,
-                                                                  message => BeginInvoke(actionLink, message),
-                                                                  message => BeginInvoke(actionDeLink, message),
-                                                                  message => BeginInvoke(actionResume, message),
-                                                                  message => BeginInvoke(actionSuspend, message)));
+                                                                  com => BeginInvoke(actionLink, com),
+                                                                  com => BeginInvoke(actionDeLink, com),
+                                                                  com => BeginInvoke(actionResume, com),
+                                                                  com => BeginInvoke(actionSuspend, com)));
             }
         }
 
