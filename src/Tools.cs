@@ -10,44 +10,44 @@ namespace Migrant
         /// <summary>
         /// 获取定制特性
         /// </summary>
-        /// <typeparam name="ArrtibuteT"></typeparam>
+        /// <typeparam name="AttributeT"></typeparam>
         /// <param name="parameter"></param>
         /// <returns></returns>
-        public static ArrtibuteT GetAttribute<ArrtibuteT>(ParameterInfo parameter) where ArrtibuteT : Attribute
+        public static AttributeT GetAttribute<AttributeT>(ParameterInfo parameter) where AttributeT : Attribute
         {
-            return Attribute.GetCustomAttribute(parameter, typeof(ArrtibuteT)) as ArrtibuteT;
+            return Attribute.GetCustomAttribute(parameter, typeof(AttributeT)) as AttributeT;
         }
 
-        public static ArrtibuteT GetAttribute<ArrtibuteT>(MemberInfo method) where ArrtibuteT : Attribute
+        public static AttributeT GetAttribute<AttributeT>(MemberInfo method) where AttributeT : Attribute
         {
-            return Attribute.GetCustomAttribute(method, typeof(ArrtibuteT)) as ArrtibuteT;
+            return Attribute.GetCustomAttribute(method, typeof(AttributeT)) as AttributeT;
         }
 
-        public static ArrtibuteT GetAttribute<ArrtibuteT>(PropertyInfo porperty) where ArrtibuteT : Attribute
+        public static AttributeT GetAttribute<AttributeT>(PropertyInfo porperty) where AttributeT : Attribute
         {
-            return Attribute.GetCustomAttribute(porperty, typeof(ArrtibuteT)) as ArrtibuteT;
+            return Attribute.GetCustomAttribute(porperty, typeof(AttributeT)) as AttributeT;
         }
 
         /// <summary>
         /// 获取定制特性
         /// </summary>
-        /// <typeparam name="ArrtibuteT"></typeparam>
+        /// <typeparam name="AttributeT"></typeparam>
         /// <param name="assembly"></param>
         /// <returns></returns>
-        public static ArrtibuteT GetAttribute<ArrtibuteT>(Assembly assembly) where ArrtibuteT : Attribute
+        public static AttributeT GetAttribute<AttributeT>(Assembly assembly) where AttributeT : Attribute
         {
-            return Attribute.GetCustomAttribute(assembly, typeof(ArrtibuteT)) as ArrtibuteT;
+            return Attribute.GetCustomAttribute(assembly, typeof(AttributeT)) as AttributeT;
         }
 
         /// <summary>
         /// 获取定制特性
         /// </summary>
-        /// <typeparam name="ArrtibuteT"></typeparam>
+        /// <typeparam name="AttributeT"></typeparam>
         /// <param name="parameter"></param>
         /// <returns></returns>
-        public static ArrtibuteT[] GetAttributes<ArrtibuteT>(ParameterInfo parameter) where ArrtibuteT : Attribute
+        public static AttributeT[] GetAttributes<AttributeT>(ParameterInfo parameter) where AttributeT : Attribute
         {
-            return Attribute.GetCustomAttributes(parameter, typeof(ArrtibuteT), false) as ArrtibuteT[];
+            return Attribute.GetCustomAttributes(parameter, typeof(AttributeT), false) as AttributeT[];
         }
         /// <summary>
         /// 获取程序集文件的版本号
