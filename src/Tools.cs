@@ -23,9 +23,9 @@ namespace Migrant
             return Attribute.GetCustomAttribute(method, typeof(AttributeT)) as AttributeT;
         }
 
-        public static AttributeT GetAttribute<AttributeT>(PropertyInfo porperty) where AttributeT : Attribute
+        public static AttributeT GetAttribute<AttributeT>(PropertyInfo property) where AttributeT : Attribute
         {
-            return Attribute.GetCustomAttribute(porperty, typeof(AttributeT)) as AttributeT;
+            return Attribute.GetCustomAttribute(property, typeof(AttributeT)) as AttributeT;
         }
 
         /// <summary>
@@ -156,9 +156,9 @@ namespace Migrant
             return AppDomain.CurrentDomain.BaseDirectory + @"\" + fileName;
         }
 
-        public static void Clear(byte[] bits, int startIndexLength, int length)
+        public static void Clear(byte[] bits, int startIndex, int length)
         {
-            Fill(0, startIndexLength, length, bits);
+            Fill(0, startIndex, length, bits);
         }
 
         public static void Fill(byte value, int startIndex, int length, byte[] data)
