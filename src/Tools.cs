@@ -124,7 +124,7 @@ namespace Migrant
         /// </summary>
         /// <param name="fileName"></param>
         /// <returns></returns>
-        public static string ReadStringFormFile(string fileName)
+        public static string ReadStringFromFile(string fileName)
         {
 
             using (StreamReader reader = new StreamReader(fileName, Constants.DefaultEncoding))

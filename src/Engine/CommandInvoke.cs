@@ -35,7 +35,7 @@ namespace Migrant.Engine
             if (!_dispatcher.Wait(_number, TimeSpan.FromMilliseconds(Constants.Interval)))
                 throw new RespondErrorException("后台没有应答!");
 
-            parser.Respond = Tools.ReadStringFormFile(Tools.AppendRootPath(string.Format(RespondFormat, _number)));
+            parser.Respond = Tools.ReadStringFromFile(Tools.AppendRootPath(string.Format(RespondFormat, _number)));
             return new StringReader(parser.Respond);
         }
 

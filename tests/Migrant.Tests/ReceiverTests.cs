@@ -255,7 +255,7 @@ namespace Migrant.Tests
 
             public void Send(int code)
             {
-                var request = Request = Tools.ReadStringFormFile(Tools.AppendRootPath(string.Format(@"TXT\Request{0}.TXT", code)));
+                var request = Request = Tools.ReadStringFromFile(Tools.AppendRootPath(string.Format(@"TXT\Request{0}.TXT", code)));
                 var header = request.Split('\n')[0].TrimEnd('\r');
                 Tools.WriteStringToFile(Tools.AppendRootPath(string.Format(@"TXT\Respond{0}.TXT", code)), header + "\r" + _answer);
                 _dispatcher.Receive(code);
