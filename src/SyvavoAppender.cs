@@ -36,7 +36,7 @@ namespace Migrant
             string fileName = Path.GetFileName(File);
             string format = DatePattern;
             int length = fileName.Length;
-            DateTime dateTime = DateTime.Now - KeepSpan;
+            DateTime cutoff = DateTime.Now - KeepSpan;
             foreach (var file in directory.GetFiles())
             {
                 string name = file.Name;
@@ -44,7 +44,7 @@ namespace Migrant
                 {
                     continue;
                 }
-                if (!IsOld(length, name, format, dateTime))
+                if (!IsOld(length, name, format, cutoff))
                 {
                     continue;
                 }
@@ -52,15 +52,15 @@ namespace Migrant
             }
         }
 
-        private static bool IsOld(int startIndex, string fileName, string format, DateTime dateTime)
+        private static bool IsOld(int startIndex, string fileName, string format, DateTime cutoff)
         {
             DateTime time;
-            return TryParse(fileName.Substring(startIndex), format, out time) && dateTime > time;
+            return TryParse(fileName.Substring(startIndex), format, out time) && cutoff > time;
         }
 
-        private static bool TryParse(string fileName, string format, out DateTime dateTime)
+        private static bool TryParse(string datePart, string format, out DateTime dateTime)
         {
-            return DateTime.TryParseExact(fileName, format, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out dateTime);
+            return DateTime.TryParseExact(datePart, format, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out dateTime);
         }
     }
 }
