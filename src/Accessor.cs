@@ -208,7 +208,7 @@ namespace Migrant
         private void Link()
         {
             var answer = SerialPortAccessor.Exchange(0, CommandCodes.Configure,
-                                                     new[] { _meta.CannelNumber, _meta.SystemNumber, _meta.Power });
+                                                     new[] { _meta.ChannelNumber, _meta.SystemNumber, _meta.Power });
             if (answer == null)
             {
                 DeLinked();
@@ -243,13 +243,13 @@ namespace Migrant
                 return;
             }
             if (OnPop != null) OnPop(answer.ToInfomation());
-            Excute(answer);
+            Execute(answer);
         }
 
         /// <summary>
         /// 执行点菜机的请求并应答点菜机:结果,等待标志,或者错误文本和错误标志。
         /// </summary>
-        private void Excute(SerialPortAccessor.Frame request)
+        private void Execute(SerialPortAccessor.Frame request)
         {
             var begin = DateTime.Now;
             var result = new CommandResult { Address = new Code(request.PDA), Code = request.Code };
@@ -265,9 +265,9 @@ namespace Migrant
                                                new CommandHeader { 命令 = parser.TextCode, 点菜机机号 = new Code(request.PDA) });
                 result.Parameters = parser.GetArguments(result.Address, request.DataLength, request.Bytes);
                 result.Result = parser.Invoke(invoke, result.Parameters);
-                result.Watting = parser.Waitting;
+                result.Waiting = parser.Waiting;
                 length = parser.ReturnValueConverter.ConvertObject2Bits(result.Result, 0, _buffer);
-                flags = result.Watting ? SerialPortAccessor.Waitting : (byte)0;
+                flags = result.Waiting ? SerialPortAccessor.Waiting : (byte)0;
             }
             catch (Exception ex)
             {
@@ -278,7 +278,7 @@ namespace Migrant
                 flags = SerialPortAccessor.Error;
             }
             SerialPortAccessor.Send(request.PDA, flags, request.Code, _buffer, length);
-            if (OnExcuted != null) OnExcuted(result, DateTime.Now - begin);
+            if (OnExecuted != null) OnExecuted(result, DateTime.Now - begin);
         }
 
         public override string ToString()
@@ -295,7 +295,7 @@ namespace Migrant
         public event Action OnSuspended;
         public event System.Action<ReturnInfomation> OnPop;
         public event System.Action<ReturnInfomation> OnIdle;
-        public event Action<CommandResult, TimeSpan> OnExcuted;
+        public event Action<CommandResult, TimeSpan> OnExecuted;
         public event System.Action<string> OnRespondError;
         public event System.Action<byte> OnReadHeaderErrorByte;
     }

@@ -11,7 +11,7 @@ namespace Migrant
 
         public byte Com { get; set; }
         public string PortName { get; set; }
-        public byte CannelNumber { get; set; }
+        public byte ChannelNumber { get; set; }
         public byte SystemNumber { get; set; }
         public byte Power { get; set; }
         public List<byte> Codes4PDA { get; private set; }

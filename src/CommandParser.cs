@@ -11,7 +11,7 @@ namespace Migrant
 
         public object Invoke(ICommandInvoke task, object parameters)
         {
-            Waitting = DefaultWaitting;
+            Waiting = DefaultWaiting;
             return Invoke(task, (ParametersBitsT)parameters);
         }
 
@@ -111,17 +111,17 @@ namespace Migrant
         /// </summary>
         public string Name { get; set; }
 
-        public string RequsetExample { get; private set; }
+        public string RequestExample { get; private set; }
         public string RespondExample { get; private set; }
-        public string Requset { get; set; }
+        public string Request { get; set; }
         public string Respond { get; set; }
 
         public void GetExample()
         {
             using (StreamReader reader = new StreamReader(string.Format(@"TXT\Request_{0}.text", Name), Constants.DefaultEncoding))
             {
-                Requset = string.Empty;
-                RequsetExample = reader.ReadToEnd();
+                Request = string.Empty;
+                RequestExample = reader.ReadToEnd();
             }
 
             using (StreamReader reader = new StreamReader(string.Format(@"TXT\Respond_{0}.text", Name), Constants.DefaultEncoding))
@@ -140,13 +140,13 @@ namespace Migrant
             return Name;
         }
 
-        public bool DefaultWaitting { get; protected set; }
-        public bool Waitting { get; set; }
+        public bool DefaultWaiting { get; protected set; }
+        public bool Waiting { get; set; }
 
         protected abstract ResultBitsT Invoke(ICommandInvoke task, ParametersBitsT parameters);
         protected abstract ParametersTextT Convert(ParametersBitsT parameters);
 
-        protected TextReader Excute(ICommandInvoke task, ParametersBitsT parameters)
+        protected TextReader Execute(ICommandInvoke task, ParametersBitsT parameters)
         {
             using (var requset = new StringWriter())
             {
@@ -155,7 +155,7 @@ namespace Migrant
                 //将命令参数的报文写入
                 Begin(parameters, requset);
 
-                var respond = task.Excute(this, requset);
+                var respond = task.Execute(this, requset);
 
                 //处理命令执行结果
                 task.CheckHeader(Parser<CommandHeader>.Free.ReadFirst(respond));

@@ -22,9 +22,9 @@ namespace Migrant
             _downloadSwitch = downloadSwitch;
         }
 
-        public void Excute()
+        public void Execute()
         {
-            Excute(Nothing.Instance, PostRequest, ProcessResult);
+            Execute(Nothing.Instance, PostRequest, ProcessResult);
         }
 
 

@@ -45,7 +45,7 @@ namespace Migrant
         public Code Address;
         public int? Code;
         public bool HasError;
-        public bool Watting;
+        public bool Waiting;
         public object Parameters;
         public Object Result;
     }

@@ -84,7 +84,7 @@ namespace Migrant
         /// <summary>
         /// 执行命令事件。
         /// </summary>
-        event Action<CommandResult, TimeSpan> OnExcuted;
+        event Action<CommandResult, TimeSpan> OnExecuted;
         /// <summary>
         /// 响应错误事件。
         /// </summary>

@@ -8,7 +8,7 @@ namespace Migrant
         /// <summary>
         /// 取得请求示例。
         /// </summary>
-        string RequsetExample { get; }
+        string RequestExample { get; }
         /// <summary>
         /// 取得响应示例。
         /// </summary>
@@ -16,7 +16,7 @@ namespace Migrant
         /// <summary>
         /// 取得或者设置请求内容。
         /// </summary>
-        string Requset { get; set; }
+        string Request { get; set; }
         /// <summary>
         /// 取得或者设置响应内容。
         /// </summary>

@@ -18,7 +18,7 @@ namespace Migrant
         /// <param name="parser">命令示例提供者对象。</param>
         /// <param name="builder">输出内容。</param>
         /// <returns>执行结果。</returns>     
-        TextReader Excute(ICommandExample parser, TextWriter builder);
+        TextReader Execute(ICommandExample parser, TextWriter builder);
         /// <summary>
         /// 检查协议头。
         /// </summary>

@@ -32,7 +32,7 @@ namespace Migrant
         /// <summary>
         /// 取得或者设置一个值,表示命令的等待和非等待状态。
         /// </summary>
-        bool Waitting { get; set; }
+        bool Waiting { get; set; }
 
         /// <summary>
         /// 取得返回值转换器。

@@ -50,7 +50,7 @@ namespace Migrant
         /// <summary>
         /// 属性型错误事件。
         /// </summary>
-        event Action<string, Exception> OnError4Porperty;
+        event Action<string, Exception> OnError4Property;
         /// <summary>
         /// 端口型错误事件。
         /// </summary>

@@ -50,21 +50,21 @@ namespace Migrant
         /// </summary>
         /// <param name="code">端口号。</param>
         /// <param name="portName">端口名。</param>
-        /// <param name="porpertyName">项目名。</param>
-        void RaiseBegin(int code, string portName, string porpertyName);
+        /// <param name="propertyName">项目名。</param>
+        void RaiseBegin(int code, string portName, string propertyName);
         /// <summary>
         /// 引发结束下载项目事件。
         /// </summary>
         /// <param name="code">端口号。</param>
         /// <param name="portName">端口名。</param>
-        /// <param name="porpertyName">项目名。</param>
-        void RaiseEnd(int code, string portName, string porpertyName);
+        /// <param name="propertyName">项目名。</param>
+        void RaiseEnd(int code, string portName, string propertyName);
         /// <summary>
         /// 引发属性型错误事件。
         /// </summary>        
-        /// <param name="porpertyName">出错属性名。</param>
+        /// <param name="propertyName">出错属性名。</param>
         /// <param name="exception">异常信息。</param>
-        void RaiseError(string porpertyName, Exception exception);
+        void RaiseError(string propertyName, Exception exception);
         /// <summary>
         /// 引发端口型错误事件。
         /// </summary>        
@@ -77,17 +77,17 @@ namespace Migrant
         /// </summary>
         /// <param name="code">端口号。</param>
         /// <param name="portName">端口名。</param>
-        /// <param name="porpertyName">项目名。</param>        
+        /// <param name="propertyName">项目名。</param>        
         /// <param name="exception">异常信息。</param>
-        void RaiseError(int code, string portName, string porpertyName, Exception exception);
+        void RaiseError(int code, string portName, string propertyName, Exception exception);
         /// <summary>
         /// 引发处理过程事件。
         /// </summary>
         /// <param name="code">端口号。</param>
         /// <param name="portName">端口名。</param>
-        /// <param name="porpertyName">项目名。</param>        
+        /// <param name="propertyName">项目名。</param>        
         /// <param name="complete">完成数量。</param>
         /// <param name="codes">代码序列。</param>
-        void RaiseProcessing(int code, string portName, string porpertyName, int complete, byte[] codes);
+        void RaiseProcessing(int code, string portName, string propertyName, int complete, byte[] codes);
     }
 }

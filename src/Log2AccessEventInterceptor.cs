@@ -29,7 +29,7 @@ namespace Migrant
             _accessor.OnReadHeaderErrorByte += OnReadHeaderErrorByte;
             _accessor.OnLink += OnLink;
             _accessor.OnDeLinked += OnDeLinked;
-            _accessor.OnExcuted += OnExcuted;
+            _accessor.OnExecuted += OnExecuted;
             _accessor.OnRespondError += OnRespondError;
             _accessor.OnIdle += OnIdle;
             _accessor.OnPop += OnPop;
@@ -112,7 +112,7 @@ namespace Migrant
             _actionShowMessage(message);
         }
 
-        private void OnExcuted(CommandResult information, TimeSpan time)
+        private void OnExecuted(CommandResult information, TimeSpan time)
         {
             if (!_monitorSwitch.IsOpen)
             {
@@ -189,7 +189,7 @@ namespace Migrant
             _accessor.OnClearOutbuffer -= OnClearOutbuffer;
             _accessor.OnLink -= OnLink;
             _accessor.OnDeLinked -= OnDeLinked;
-            _accessor.OnExcuted -= OnExcuted;
+            _accessor.OnExecuted -= OnExecuted;
             _accessor.OnRespondError -= OnRespondError;
             _accessor.OnIdle -= OnIdle;
             _accessor.OnPop -= OnPop;

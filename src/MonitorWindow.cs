@@ -57,7 +57,7 @@ namespace Migrant
             _source.OnBegin += OnBegin;
             _source.OnEnd += OnEnd;
             _source.OnCancelled += OnCancelled;
-            _source.OnError4Porperty += OnError4Porperty;
+            _source.OnError4Property += OnError4Property;
             _source.OnError4Port += OnError4Port;
             _source.OnError += OnError;
             _source.OnBeginDownloadItem += OnBeginDownloadItem;
@@ -88,7 +88,7 @@ namespace Migrant
             _actionShowStatus(text);
         }
 
-        private void OnError4Porperty(string propertyName, Exception error)
+        private void OnError4Property(string propertyName, Exception error)
         {
             var text = string.Format("<Download Error> {0} Error:{1}", propertyName, error.Message);
             _actionShowStatus(text);
@@ -117,7 +117,7 @@ namespace Migrant
             _source.OnBegin -= OnBegin;
             _source.OnEnd -= OnEnd;
             _source.OnCancelled -= OnCancelled;
-            _source.OnError4Porperty -= OnError4Porperty;
+            _source.OnError4Property -= OnError4Property;
             _source.OnError4Port -= OnError4Port;
             _source.OnError -= OnError;
             _source.OnBeginDownloadItem -= OnBeginDownloadItem;

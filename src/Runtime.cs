@@ -79,7 +79,7 @@ namespace Migrant
                                         {
                                             Com = code,
                                             PortName = e.COM端口,
-                                            CannelNumber = Convert.ToByte(channel),
+                                            ChannelNumber = Convert.ToByte(channel),
                                             SystemNumber = Convert.ToByte(system),
                                             Power = Convert.ToByte(power)
                                         };

@@ -21,7 +21,7 @@ namespace Migrant
         /// <summary>
         /// 等待标志。
         /// </summary>
-        public const byte Waitting = 1;
+        public const byte Waiting = 1;
 
         /// <summary>
         /// 错误标志。

@@ -28,7 +28,7 @@ namespace Migrant
             _accessor.OnReadHeaderErrorByte += OnReadHeaderErrorByte;
             _accessor.OnLink += OnLink;
             _accessor.OnDeLinked += OnDeLinked;
-            _accessor.OnExcuted += OnExcuted;
+            _accessor.OnExecuted += OnExecuted;
             _accessor.OnRespondError += OnRespondError;
             _accessor.OnPop += OnPop;
         }
@@ -84,7 +84,7 @@ namespace Migrant
             _actionShowStatus(status);
         }
 
-        private void OnExcuted(CommandResult information, TimeSpan time)
+        private void OnExecuted(CommandResult information, TimeSpan time)
         {
             var status = string.Format("{0}/{1} - <Excute> {2} Address:{3} Code:{4} Parameters:{5} Reault:{6}",
                                        _com,
@@ -143,7 +143,7 @@ namespace Migrant
             _accessor.OnClearOutbuffer -= OnClearOutbuffer;
             _accessor.OnLink -= OnLink;
             _accessor.OnDeLinked -= OnDeLinked;
-            _accessor.OnExcuted -= OnExcuted;
+            _accessor.OnExecuted -= OnExecuted;
             _accessor.OnRespondError -= OnRespondError;
             _accessor.OnPop -= OnPop;
             _accessor.OnPortStateChanged -= OnPortStateChanged;

@@ -29,7 +29,7 @@ namespace Migrant
 
         public object TheLock { get; private set; }
 
-        protected void Excute<P, R>(P parameter, Action<P> postRequest, Func<R> processResult)
+        protected void Execute<P, R>(P parameter, Action<P> postRequest, Func<R> processResult)
         {
             lock (TheLock)
             {

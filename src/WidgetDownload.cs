@@ -180,7 +180,7 @@ namespace Migrant
             _monitor.OnProcessing += OnProcessing;
 
             _monitor.OnError += OnError;
-            _monitor.OnError4Porperty += OnError4Porperty;
+            _monitor.OnError4Property += OnError4Property;
             _monitor.OnError4Port += OnError4Port;
             var images = new[]
                              {
@@ -212,7 +212,7 @@ namespace Migrant
         {
             try
             {
-                _task.Excute();
+                _task.Execute();
             }
             catch (ParseTextException error)
             {
@@ -333,7 +333,7 @@ namespace Migrant
             Log(error.Message);
         }
 
-        private void OnError4Porperty(string propertyName, Exception error)
+        private void OnError4Property(string propertyName, Exception error)
         {
             Log(error.Message);
         }

@@ -25,10 +25,10 @@ namespace Migrant.Engine
 
         public CommandHeader Header { get; private set; }
 
-        public TextReader Excute(ICommandExample parser, TextWriter builder)
+        public TextReader Execute(ICommandExample parser, TextWriter builder)
         {
-            parser.Requset = builder.ToString();
-            Tools.WriteStringToFile(Tools.AppendRootPath(string.Format(RequestFormat, _number)), parser.Requset);
+            parser.Request = builder.ToString();
+            Tools.WriteStringToFile(Tools.AppendRootPath(string.Format(RequestFormat, _number)), parser.Request);
 
             _dispatcher.Reset(_number);
             _sender.Send(_number);

@@ -29,7 +29,7 @@ namespace Migrant.Engine
         public event Action<int, string, ReturnInfomation> OnEndAtAccessor;
         public event Action<int, string, string> OnBeginDownloadItem;
         public event Action<int, string, string> OnEndDownloadItem;
-        public event Action<string, Exception> OnError4Porperty;
+        public event Action<string, Exception> OnError4Property;
         public event Action<int, string, Exception> OnError4Port;
         public event Action<int, string, string, Exception> OnError;
         public event Action<int, string, string, int, byte[]> OnProcessing;
@@ -84,19 +84,19 @@ namespace Migrant.Engine
             Raise(OnEndAtAccessor, code, portName, information);
         }
 
-        public void RaiseBegin(int code, string portName, string porpertyName)
+        public void RaiseBegin(int code, string portName, string propertyName)
         {
-            Raise(OnBeginDownloadItem, code, portName, porpertyName);
+            Raise(OnBeginDownloadItem, code, portName, propertyName);
         }
 
-        public void RaiseEnd(int code, string portName, string porpertyName)
+        public void RaiseEnd(int code, string portName, string propertyName)
         {
-            Raise(OnEndDownloadItem, code, portName, porpertyName);
+            Raise(OnEndDownloadItem, code, portName, propertyName);
         }
 
-        public void RaiseError(string porpertyName, Exception exception)
+        public void RaiseError(string propertyName, Exception exception)
         {
-            Raise(OnError4Porperty, porpertyName, exception);
+            Raise(OnError4Property, propertyName, exception);
         }
 
         public void RaiseError(int code, string portName, Exception exception)
@@ -104,14 +104,14 @@ namespace Migrant.Engine
             Raise(OnError4Port, code, portName, exception);
         }
 
-        public void RaiseError(int code, string portName, string porpertyName, Exception exception)
+        public void RaiseError(int code, string portName, string propertyName, Exception exception)
         {
-            Raise(OnError, code, portName, porpertyName, exception);
+            Raise(OnError, code, portName, propertyName, exception);
         }
 
-        public void RaiseProcessing(int code, string portName, string porpertyName, int complete, byte[] codes)
+        public void RaiseProcessing(int code, string portName, string propertyName, int complete, byte[] codes)
         {
-            Raise(OnProcessing, code, portName, porpertyName, complete, codes);
+            Raise(OnProcessing, code, portName, propertyName, complete, codes);
         }
     }
 }

@@ -88,7 +88,7 @@ namespace Migrant.Tests
             var bits = new byte[100];
             var length = command.ReturnValueConverter.ConvertObject2Bits(result, 0, bits);
             Assert.Equal("催菜成功", Constants.DefaultEncoding.GetString(bits, 0, length).TrimEnd('\r'));
-            Assert.True(command.Waitting);
+            Assert.True(command.Waiting);
         }
 
         [Fact]
@@ -162,7 +162,7 @@ namespace Migrant.Tests
         public void DownloadPosts100And101()
         {
             var download = new Download(_sender, new IAccessing[0], new EmptyBlock(), new Raiser(), new Switch());
-            download.Excute();
+            download.Execute();
             Assert.Equal((int)MessageCode.BeginProcessBitsAndWriteResult, ReceiveWakeUp());
             download.Process();
             Assert.Equal((int)MessageCode.End, ReceiveWakeUp());
@@ -189,12 +189,12 @@ namespace Migrant.Tests
             public void RaiseCancelled() { }
             public void RaiseBegin(int code, string portName, ReturnInfomation information) { }
             public void RaiseEnd(int code, string portName, ReturnInfomation information) { }
-            public void RaiseBegin(int code, string portName, string porpertyName) { }
-            public void RaiseEnd(int code, string portName, string porpertyName) { }
-            public void RaiseError(string porpertyName, Exception exception) { }
+            public void RaiseBegin(int code, string portName, string propertyName) { }
+            public void RaiseEnd(int code, string portName, string propertyName) { }
+            public void RaiseError(string propertyName, Exception exception) { }
             public void RaiseError(int code, string portName, Exception exception) { }
-            public void RaiseError(int code, string portName, string porpertyName, Exception exception) { }
-            public void RaiseProcessing(int code, string portName, string porpertyName, int complete, byte[] codes) { }
+            public void RaiseError(int code, string portName, string propertyName, Exception exception) { }
+            public void RaiseProcessing(int code, string portName, string propertyName, int complete, byte[] codes) { }
         }
     }
 }

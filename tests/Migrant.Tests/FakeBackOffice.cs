@@ -22,7 +22,7 @@ namespace Migrant.Tests
         /// <summary>The request text the command wrote (header line included).</summary>
         public string Request { get; private set; }
 
-        public TextReader Excute(ICommandExample parser, TextWriter builder)
+        public TextReader Execute(ICommandExample parser, TextWriter builder)
         {
             Request = builder.ToString();
             var respond = new StringWriter();

@@ -27,7 +27,7 @@ namespace Migrant.Tests
 
         public ReceiverTests()
         {
-            var meta = new AccessorMeta { Com = 1, PortName = "COM1", CannelNumber = 2, SystemNumber = 5, Power = 7 };
+            var meta = new AccessorMeta { Com = 1, PortName = "COM1", ChannelNumber = 2, SystemNumber = 5, Power = 7 };
             meta.Codes4PDA.AddRange(new byte[] { 3, 4 });
             var commands = new Commands(new ICommandParser[] { new Command催菜 { BitsCode = 3, TextCode = "03", Name = "催菜" } });
             var dispatcher = new Dispatcher();
@@ -48,11 +48,11 @@ namespace Migrant.Tests
             _accessor.OnSuspended += () => Log("suspended");
             _accessor.OnResumed += () => Log("resumed");
             _accessor.OnRespondError += message => Log("error " + message);
-            _accessor.OnExcuted += (result, time) => Log("excuted " + result.HasError);
+            _accessor.OnExecuted += (result, time) => Log("excuted " + result.HasError);
             _accessor.OnReadHeaderErrorByte += content => Log("stray " + content.ToString("X2"));
             _events.OnProcessing += (com, port, name, complete, codes) => Log(string.Format("{0} {1}/{2} {3} [{4}]", name, com, port, complete, string.Join(",", codes)));
             _events.OnCancelled += () => Log("cancelled");
-            _events.OnError4Porperty += (name, error) => Log("item error " + name);
+            _events.OnError4Property += (name, error) => Log("item error " + name);
         }
 
         public void Dispose()

@@ -9,7 +9,7 @@ namespace Migrant.Blocks.Base
     {
         protected override ReturnValueBitsT Invoke(ICommandInvoke task, ParametersBitsT parameters)
         {
-            using (var reader = Excute(task, parameters))
+            using (var reader = Execute(task, parameters))
             {
                 return End(reader);
             }
@@ -18,7 +18,7 @@ namespace Migrant.Blocks.Base
         protected ReturnValueBitsT End(TextReader reader)
         {
             var successful = GetOneBoolean(reader);
-            Waitting = GetOneBoolean(reader);
+            Waiting = GetOneBoolean(reader);
             if (!successful)
                 throw new RespondErrorFromClientException(GetAll(reader));
             return GetResult(reader);

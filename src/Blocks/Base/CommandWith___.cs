@@ -56,7 +56,7 @@ namespace Migrant.Blocks.Base {
                 if (item != null)
                     return item;
 
-                using (TextReader reader = Excute(task, parameters)) {
+                using (TextReader reader = Execute(task, parameters)) {
                     ReturnValueBitsT result = End(reader);
                     _cache.Set(identifier, 流水号, result);
                     return result;

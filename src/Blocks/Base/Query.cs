@@ -32,7 +32,7 @@ namespace Migrant.Blocks.Base {
                 List<CacheT> pages = _cache.Get(task.Header.点菜机机号);
                 if (baseNumber == 0) {
                     pages.Clear();
-                    using (TextReader reader = Excute(task, parameters))
+                    using (TextReader reader = Execute(task, parameters))
                         foreach (ReturnValueTextItemT item in GetResult(reader))
                             pages.Add(Convert(item));
                 }
@@ -53,7 +53,7 @@ namespace Migrant.Blocks.Base {
 
         protected override IEnumerable<ReturnValueTextItemT> GetResult(TextReader reader) {
             bool succeed = GetOneBoolean(reader);
-            Waitting = GetOneBoolean(reader);
+            Waiting = GetOneBoolean(reader);
 
             if (!succeed)
                 throw new RespondErrorFromClientException(GetAll(reader));
