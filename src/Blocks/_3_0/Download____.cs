@@ -48,7 +48,7 @@ namespace Migrant.Blocks._3_0
                     throw new ParseTextException("套餐明细的数量不能大于255.99!");
                 return number;
             }
-            return new decimal(0);
+            return 0M;
         }
 
         protected override Bits套餐明细 Convert(CodePair key, List<Text套餐明细> source)
@@ -77,7 +77,7 @@ namespace Migrant.Blocks._3_0
                        {
                            编号 = code,
                            换项菜品编号 = count > 0 ? source[defaultIndex].菜品号 : _Empty,
-                           数量 = count > 0 ? GetDecimal(defaultIndex, source) : new decimal(0),
+                           数量 = count > 0 ? GetDecimal(defaultIndex, source) : 0M,
 
                            换项数量 = count,
 
