@@ -148,14 +148,14 @@ namespace Migrant
 
         protected TextReader Execute(ICommandInvoke task, ParametersBitsT parameters)
         {
-            using (var requset = new StringWriter())
+            using (var request = new StringWriter())
             {
                 //命令执行之前的头(C100000003\r\n)
-                Parser<CommandHeader>.Free.Write(requset, new[] { task.Header });
+                Parser<CommandHeader>.Free.Write(request, new[] { task.Header });
                 //将命令参数的报文写入
-                Begin(parameters, requset);
+                Begin(parameters, request);
 
-                var respond = task.Execute(this, requset);
+                var respond = task.Execute(this, request);
 
                 //处理命令执行结果
                 task.CheckHeader(Parser<CommandHeader>.Free.ReadFirst(respond));
